@@ -1,0 +1,38 @@
+using System;
+using System.Windows;
+using System.Windows.Threading;
+using System.Windows.Input;
+
+namespace RenneTo
+{
+    public partial class MyUIBox : Window
+    {
+
+        public MyUIBox ()
+        {
+
+            InitializeComponent ();
+            DispatcherTimer Mytimer = new DispatcherTimer ();
+            Mytimer.Interval = System.TimeSpan.FromMilliseconds ( 1000 );
+            Mytimer.Tick += TimerTick;
+            Mytimer.Start ();
+        }
+
+        private void TimerTick ( Object sender , System.EventArgs e )
+        {
+            // The timer is held only by the dispatcher while running, so stopping and unhooking it
+            // here ends the one-shot close.
+            DispatcherTimer Mytimer = ( DispatcherTimer ) sender;
+            Mytimer.Stop ();
+            Mytimer.Tick -= TimerTick;
+            Close ();
+        }
+
+        private void DragWindow ( Object sender , MouseButtonEventArgs e )
+        {
+            // DragMove throws unless the left button is down; the XAML wires it only to
+            // MouseLeftButtonDown.
+            DragMove ();
+        }
+    }
+}

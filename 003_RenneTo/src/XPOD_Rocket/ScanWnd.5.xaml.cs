@@ -1,0 +1,465 @@
+using MELDERIX_LIBRARY;
+using MelderixControls;
+using BusyIndicatorControl;
+using Intersoft.Client.Framework;
+using Intersoft.Client.Framework.Core3D;
+using Intersoft.Client.UI.Aqua;
+using Intersoft.Client.UI.Aqua.UXInput;
+using Intersoft.Client.UI.Commands;
+using Intersoft.Client.UI.Controls;
+using Intersoft.Client.UI.Controls.Core;
+using Intersoft.Client.UI.Controls.Interactivity;
+using Intersoft.Client.UI.Data;
+using Intersoft.Client.UI.DataConstraints;
+using Intersoft.Client.UI.Graphics;
+using Intersoft.Client.UI.Graphics.Core3D;
+using Intersoft.Client.UI.Graphics.PanelLayout;
+using Intersoft.Client.UI.Graphics.Shapes.Primitives;
+using Intersoft.Client.UI.Graphics.Visuals3D;
+using Intersoft.Client.UI.Input;
+using Intersoft.Client.UI.Navigation;
+using Intersoft.Client.UI.NavigationControls;
+using Intersoft.Client.UI.Primitives;
+using Intersoft.Client.UI.Toolkit;
+using Intersoft.Client.UI.Toolkit.Controls.Interactivity;
+using Intersoft.Client.UI.Toolkit.Controls.Primitives;
+using Intersoft.Client.UI.Validation;
+using Intersoft.Client.UI.Validation.Primitives;
+using Intersoft.Client.Web.Controls;
+using Intersoft.Client.Web.Controls.Core;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO.Ports;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Interop;
+using System.Windows.Threading;
+using XPOD_Rocket.Video_Capture_Control;
+using XPOD_Rocket.VMControls.Core;
+using XPOD_ROCKET_LIBRARY;
+using XPOD_ROCKET_LIBRARY.S3D;
+using ZXing;
+namespace XPOD_Rocket
+{
+	/// <summary>
+	/// ScanWnd.xaml 的互動邏輯
+	/// </summary>
+	public partial class ScanWnd : Window
+	{
+		/// <summary>
+		/// Both speed buttons and the filter toggle are cleared first, then the one matching
+		/// App.G.HSMode is checked again, so the buttons always show the stored mode rather than
+		/// the raw click. The filter toggle ends up enabled in every case.
+		/// </summary>
+		void HighSpeedSelect_Click(object sender, ISRoutedEventArgs e)
+		{
+			HighSpeedSelect_1.IsChecked = false;
+			HighSpeedSelect_2.IsChecked = false;
+			ExternalLightFiltering.IsEnabled = true;
+			ExternalLightFiltering.IsChecked = false;
+
+			// Accuracy, HighSpeed and External all show as the second speed button. Only External
+			// also checks the filter toggle.
+			switch (App.G.HSMode)
+			{
+				case HighSpeedScan.Normal:
+					HighSpeedSelect_1.IsChecked = true;
+					break;
+				case HighSpeedScan.Accuracy:
+					HighSpeedSelect_2.IsChecked = true;
+					break;
+				case HighSpeedScan.HighSpeed:
+					HighSpeedSelect_2.IsChecked = true;
+					break;
+				case HighSpeedScan.External:
+					HighSpeedSelect_2.IsChecked = true;
+					ExternalLightFiltering.IsEnabled = true;
+					ExternalLightFiltering.IsChecked = true;
+					break;
+				default:
+					break;
+			}
+		}
+		/// <summary>
+		/// Filtering takes precedence: while it is checked the mode is External, whichever speed
+		/// button is set. When it is unchecked the mode follows the checked speed button, and with
+		/// neither checked HSMode keeps its current value.
+		/// </summary>
+		void ExternalLightFiltering_Click(object sender, RoutedEventArgs e)
+		{
+			if (ExternalLightFiltering.IsChecked == true)
+			{
+				App.G.HSMode = HighSpeedScan.External;
+
+			}
+			else if (HighSpeedSelect_1.IsChecked == true)
+			{
+				App.G.HSMode = HighSpeedScan.Normal;
+			}
+			else if (HighSpeedSelect_2.IsChecked == true)
+			{
+				App.G.HSMode = HighSpeedScan.HighSpeed;
+			}
+		}
+		public ScanWnd()
+		{
+			try
+			{
+				InitializeComponent();
+				// App.F is assigned only when InitializeComponent succeeds.
+				App.F = this;
+			}
+			catch (Exception e)
+			{
+				ISMessageBox.ShowDialog(e.Message + "\n" + e.StackTrace);
+				// After showing the error, a 500 ms System.Timers timer runs
+				// CloseMainWndTimer_Elapsed. That timer raises Elapsed on a thread-pool thread,
+				// not the UI thread.
+				App.CloseMainWndTimer = new System.Timers.Timer(500);
+				App.CloseMainWndTimer.Elapsed += new System.Timers.ElapsedEventHandler(CloseMainWndTimer_Elapsed);
+				App.CloseMainWndTimer.Start();
+			}
+
+		}
+		/// <summary>
+		/// The five workflow tab names are rebuilt on every call. Only the tab whose name equals
+		/// tt.Name is enabled and opaque. The others are disabled and made fully transparent
+		/// instead of collapsed, so they keep their layout space. If tt is not one of the five, all
+		/// of them are hidden. Each name must resolve through tabgroup.FindName to a TabItem, or
+		/// the cast or the property access fails.
+		/// </summary>
+		public void DO_WHICH_TAB(TabItem tt)
+		{
+			App.TransmitTab.Clear();
+
+			App.TransmitTab.Add(tabsan.Name);
+			App.TransmitTab.Add(tabanalyze.Name);
+			App.TransmitTab.Add(tabSelectShoe.Name);
+			App.TransmitTab.Add(tabRxForm.Name);
+			App.TransmitTab.Add(tabPrefab.Name);
+
+
+			for (int i = 0; i < App.TransmitTab.Count; i++)
+			{
+				if (App.TransmitTab[i] != tt.Name)
+				{
+					((TabItem)tabgroup.FindName(App.TransmitTab[i])).IsEnabled = false;
+					((TabItem)tabgroup.FindName(App.TransmitTab[i])).Opacity = 0;
+				}
+				else
+				{
+					((TabItem)tabgroup.FindName(App.TransmitTab[i])).IsEnabled = true;
+					((TabItem)tabgroup.FindName(App.TransmitTab[i])).Opacity = 1;
+				}
+			}
+		}
+		void BtnDisplay_Click(object sender, RoutedEventArgs e)
+		{
+			BtnPerspective.IsDropDownOpen = true;
+		}
+		void BtnDisplay_A_Click(object sender, RoutedEventArgs e)
+		{
+			BtnPerspective_A.IsDropDownOpen = true;
+		}
+		void BtnBack_Click(object sender, RoutedEventArgs e)
+		{
+			MyTab.SelectedIndex -= 1;
+		}
+
+		void BtnForward_Click(object sender, RoutedEventArgs e)
+		{
+			MyTab.SelectedIndex += 1;
+		}
+		/// <summary>
+		/// The left view picker goes back to its first item, then both feet reapply their current
+		/// preset. Those handlers never read sender or args, so null is passed. Finally full screen
+		/// is turned off and the two buttons swap.
+		/// </summary>
+		void BtnSanDuo_Click(object sender, RoutedEventArgs e)
+		{
+			BtnPerspective.SelectedIndex = 0;
+			BtnSanLeft_Click(null, null);
+			BtnSanRight_Click(null, null);
+			BtnFullScreen.IsChecked = false;
+			BtnSanDuo.Visibility = Visibility.Collapsed;
+			BtnBackDuo.Visibility = Visibility.Visible;
+
+		}
+		void BtnBackDuo_Click(object sender, RoutedEventArgs e)
+		{
+			BtnBackDuo.Visibility = Visibility.Collapsed;
+			BtnSanDuo.Visibility = Visibility.Visible;
+		}
+		/// <summary>
+		/// Does nothing until a scan exists. Otherwise it reapplies the right view's preset for
+		/// step m_threedsel_R (0-3), and any other value leaves the camera alone. It then unchecks
+		/// every measurement overlay and deselects the table row each overlay was showing.
+		/// </summary>
+		void BtnSanRight_Click(object sender, RoutedEventArgs e)
+		{
+			if (isScan == true)
+			{
+				switch (m_threedsel_R)
+				{
+					case 0: m_33dview_R.ChangeProperty(null, null, -90, 0, 0, null, null);
+						break;
+					case 1: m_33dview_R.ChangeProperty(5, 15, -60, 1, 1000, 0.4, 0.58);
+						break;
+					case 2: m_33dview_R.ChangeProperty(0, 180, 0, 1, 1000, 0.4, 0.58);
+						break;
+					case 3: m_33dview_R.ChangeProperty(-5, 180, 0, 1, 1000, 0.4, 0.58);
+						break;
+					default:
+						break;
+				}
+				FootLength_Visible_R.IsChecked = false;
+
+				FootGirth_Visible_R.IsChecked = false;
+
+				datagirth_R.Row[os.Girth_Select_View].Selected = false;
+				FootWidth_Visible_R.IsChecked = false;
+
+				datawidth_R.Row[os.Photo_Select_View].Selected = false;
+
+				FootHeight_Visible_R.IsChecked = false;
+
+				dataheight_R.Row[os.Height_Select_View].Selected = false;
+
+				FootAngle_Visible_R.IsChecked = false;
+
+				dataangle_R.Row[os.Angle_Select_View].Selected = false;
+			}
+		}
+
+		/// <summary>
+		/// Steps the right view back one preset, 3 to 2 to 1 to 0, and at 0 the step stays put.
+		/// Going from 1 to 0 only changes the index; the other steps also call SelectTwo or
+		/// SelectThree on the view. Overlays are cleared as on the forward path.
+		/// </summary>
+		void BtnBackRight_Click(object sender, RoutedEventArgs e)
+		{
+			if (isScan == true)
+			{
+				switch (m_threedsel_R)
+				{
+					case 1:
+						m_threedsel_R = 0;
+						break;
+					case 2: m_33dview_R.SelectTwo(true);
+						m_threedsel_R = 1;
+						break;
+					case 3: m_33dview_R.SelectThree(true);
+						m_threedsel_R = 2;
+						break;
+					default:
+						break;
+				}
+				FootLength_Visible_R.IsChecked = false;
+
+				FootGirth_Visible_R.IsChecked = false;
+
+				datagirth_R.Row[os.Girth_Select_View].Selected = false;
+				FootWidth_Visible_R.IsChecked = false;
+
+				datawidth_R.Row[os.Photo_Select_View].Selected = false;
+
+				FootHeight_Visible_R.IsChecked = false;
+
+				dataheight_R.Row[os.Height_Select_View].Selected = false;
+
+				FootAngle_Visible_R.IsChecked = false;
+
+				dataangle_R.Row[os.Angle_Select_View].Selected = false;
+			}
+		}
+		/// <summary>
+		/// Every overlay shape is first taken off the left 3D view's layout root, each removal
+		/// guarded by Contains. After that the preset for m_threedsel is applied. The left view has
+		/// six steps (0-5), the right only four.
+		/// </summary>
+		void BtnSanLeft_Click(object sender, RoutedEventArgs e)
+		{
+			if (isScan == true)
+			{
+				if (m33dview.LayoutRoot.Children.Contains(m_eroi0) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_eroi0);
+				}
+				if (m33dview.LayoutRoot.Children.Contains(m_eroi1) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_eroi1);
+				}
+				if (m33dview.LayoutRoot.Children.Contains(m_eroi2) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_eroi2);
+				}
+				if (m33dview.LayoutRoot.Children.Contains(m_eroi3) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_eroi3);
+				}
+				if (m33dview.LayoutRoot.Children.Contains(m_xyz) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_xyz);
+				}
+				if (m33dview.LayoutRoot.Children.Contains(m_length_OI) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_length_OI);
+				}
+				if (m33dview.LayoutRoot.Children.Contains(m_width_line) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_width_line);
+				}
+				if (m33dview.LayoutRoot.Children.Contains(m_JOI) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_JOI);
+				}
+				if (m33dview.LayoutRoot.Children.Contains(m_BOI) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_BOI);
+				}
+				if (m33dview.LayoutRoot.Children.Contains(m_ball_line) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_ball_line);
+				}
+				if (m33dview.LayoutRoot.Children.Contains(m_arch_line) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_arch_line);
+				}
+				if (m33dview.LayoutRoot.Children.Contains(m_ankle_line) == true)
+				{
+					m33dview.LayoutRoot.Children.Remove(m_ankle_line);
+				}
+				switch (m_threedsel)
+				{
+					case 0: m_33dview_L.ChangeProperty(null, null, -90, 0, 0, null, null);
+						break;
+					case 1:
+						if (!isLeftgrid)
+						{
+							m_33dview_L.ChangeProperty(5, 15, -60, 1, 1000, 0.4, 0.58);
+						}
+						else
+						{
+							m_33dview_L.ChangeProperty(5, 15, -60, 1, 1000, 0.4, 0.58);
+						}
+						break;
+					case 2: m_33dview_L.ChangeProperty(null, null, 90, 1, 1000, 0.5, 0.5);
+						break;
+					case 3: m_33dview_L.ChangeProperty(-4, 15, -5, 1, 1000, 0.65, 0.47);
+						break;
+					case 4: m_33dview_L.ChangeProperty(0, 180, 0, 1, 1000, 0.4, 0.58);
+						break;
+					case 5: m_33dview_L.ChangeProperty(-5, 180, 0, 1, 1000, 0.4, 0.58);
+						break;
+					default:
+						break;
+				}
+				FootLength_Visible_L.IsChecked = false;
+
+				FootGirth_Visible_L.IsChecked = false;
+
+				datagirth_L.Row[os.Girth_Select_View].Selected = false;
+				FootWidth_Visible_L.IsChecked = false;
+
+				datawidth_L.Row[os.Width_Select_View].Selected = false;
+
+				FootHeight_Visible_L.IsChecked = false;
+
+				dataheight_L.Row[os.Height_Select_View].Selected = false;
+
+				FootAngle_Visible_L.IsChecked = false;
+
+				dataangle_L.Row[os.Angle_Select_View].Selected = false;
+
+			}
+		}
+		/// <summary>
+		/// Steps the left view back one preset, from 5 down to 0. Going from step 1 to 0 while the
+		/// landmark grid is not shown moves m33dview back into L3Dview. That path removes the
+		/// measurement lines, shows the four eroi shapes again, points the left-foot column at the
+		/// landmarker grid, and resets the row span to 1.
+		/// </summary>
+		void BtnBackLeft_Click(object sender, RoutedEventArgs e)
+		{
+			if (isScan == true)
+			{
+				switch (m_threedsel)
+				{
+					case 1:
+						m_threedsel = 0;
+						if (!isLeftgrid)
+						{
+							m33dview.LayoutRoot.Children.Remove(m_length_OI);
+
+							m33dview.LayoutRoot.Children.Remove(m_width_line);
+							m33dview.LayoutRoot.Children.Remove(m_ankle_line);
+							m33dview.LayoutRoot.Children.Remove(m_ball_line);
+							m33dview.LayoutRoot.Children.Remove(m_arch_line);
+							m33dview.LayoutRoot.Children.Remove(m_JOI);
+							m33dview.LayoutRoot.Children.Remove(m_BOI);
+
+							m_eroi0.Visibility = Visibility.Visible;
+							m_eroi1.Visibility = Visibility.Visible;
+							m_eroi2.Visibility = Visibility.Visible;
+							m_eroi3.Visibility = Visibility.Visible;
+							// m33dview is added only when it is absent, because adding an element
+							// that already has a visual parent throws.
+							if (L3Dview.Children.Contains(m33dview) == false)
+								L3Dview.Children.Add(m33dview);
+							// Any exception from this removal is swallowed, so the restore still
+							// finishes.
+							try
+							{ LandmarkerGridview_L.InnerColumn.Children.Remove(m3dview); }
+							catch { }
+							columnLeftFoot.ColumnFor = LandmarkerGridview_L;
+
+							// The axis marker is dropped only when the first scanned model is
+							// tagged shoeL. model[0] must exist at this point.
+							if (((XPOD_ROCKET_LIBRARY.S3D.ScanModel)App.PR.com_scan.model[0]).tag == Model_Tag.shoeL)
+							{
+								m33dview.LayoutRoot.Children.Remove(m_xyz);
+							}
+							isLeftgrid = false;
+							m33dview.SetValue(Grid.RowSpanProperty, 1);
+						}
+
+						break;
+					case 2: m_33dview_L.SelectTwo(true);
+						m_threedsel = 1;
+						break;
+					case 3: m_33dview_L.SelectThree(true);
+						m_threedsel = 2;
+						break;
+					case 4: m_33dview_L.SelectFour(true);
+						m_threedsel = 3;
+						break;
+					case 5: m_33dview_L.SelectFive(true);
+						m_threedsel = 4;
+						break;
+					default:
+						break;
+				}
+				FootLength_Visible_L.IsChecked = false;
+
+				FootGirth_Visible_L.IsChecked = false;
+
+				datagirth_L.Row[os.Girth_Select_View].Selected = false;
+				FootWidth_Visible_L.IsChecked = false;
+
+				datawidth_L.Row[os.Width_Select_View].Selected = false;
+
+				FootHeight_Visible_L.IsChecked = false;
+
+				dataheight_L.Row[os.Height_Select_View].Selected = false;
+
+				FootAngle_Visible_L.IsChecked = false;
+
+				dataangle_L.Row[os.Angle_Select_View].Selected = false;
+			}
+		}
+	}
+
+}
