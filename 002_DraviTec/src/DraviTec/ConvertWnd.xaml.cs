@@ -1,6 +1,3 @@
-using Intersoft.Client.UI;
-using Intersoft.Client.UI.Controls;
-using Intersoft.Client.UI.Aqua;
 using System;
 using System.ComponentModel;
 using System.Text;
@@ -10,7 +7,6 @@ using EllaRia;
 using System.Windows.Input;
 using System.Collections.ObjectModel;
 using Intersoft.Client.UI.Data;
-using Intersoft.Client.Framework;
 using System.IO;
 using System.Threading;
 using System.Windows.Threading;
@@ -362,6 +358,15 @@ namespace DraviTec
             // Runs on a background thread while the UI thread can still change
             // ConvertFile_Collection; clearing or adding files during the loop makes the
             // enumerator throw.
+            string strPassword = null;
+            string strDstFolder = null;
+            this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() =>
+            {
+                strPassword = this.psword.Text;
+                strDstFolder = this.SavePath.Text;
+            }));
+            int nFormat = 0;
+            mylsrSdk.GetSetting(0, 9, out nFormat);
             foreach ( ConvertFile oneFile in ConvertFile_Collection )
             {
                 oneFile.IsConverting = true;
@@ -371,7 +376,19 @@ namespace DraviTec
                 {
                     oneFile.IsConverting = true;
                 }));
-             
+                string strDstFile;
+                int nResult = mylsrSdk.ConvertFile(oneFile.FileName, strPassword, nFormat, strDstFolder, out strDstFile);
+                this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() =>
+                {
+                    oneFile.SetConvertImageByState(nResult);
+                    oneFile.SetConvertResult(nResult);
+                    oneFile.IsConverting = false;
+                    if (nResult == (int)ConvertInfo.INFO_CONVERT_SUCCESSFULY)
+                    {
+                        oneFile.FilePath = strDstFile;
+                        FinishedFile_Collection.Add(oneFile);
+                    }
+                }));
             }
          
             _bEnterConvert = false;
@@ -440,6 +457,16 @@ namespace DraviTec
             System.Diagnostics.Process.Start("explorer.exe ", "\"" + filePath + "\"");
 
     
+        }
+        //选择目标文件夹
+        private void btnSelect_Click(object sender, RoutedEventArgs e)
+        {
+            System.Windows.Forms.FolderBrowserDialog folderDialog = new System.Windows.Forms.FolderBrowserDialog();
+            folderDialog.SelectedPath = SavePath.Text;
+            if (folderDialog.ShowDialog(new OldWindow(new System.Windows.Interop.WindowInteropHelper(this).Handle)) == System.Windows.Forms.DialogResult.OK)
+            {
+                SavePath.Text = folderDialog.SelectedPath;
+            }
         }
         /// <summary>
         /// Wraps a WPF window handle so Windows Forms dialogs can take this window as their owner.
