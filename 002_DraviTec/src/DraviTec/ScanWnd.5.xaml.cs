@@ -10,13 +10,8 @@ namespace DraviTec {
     using System.Windows.Media;
     using System.Windows.Media.Animation;
     using System.Windows.Shapes;
-    using Intersoft.Client.Data;
     using Intersoft.Client.Framework;
-    using Intersoft.Client.Framework.ComponentModel;
-    using Intersoft.Client.Framework.Input;
-    using Intersoft.Client.Reporting.DataVisualization;
     using Intersoft.Client.UI.Aqua;
-    using Intersoft.Client.UI.Aqua.UXCollection;
     using Intersoft.Client.UI.Aqua.UXInput;
     using Intersoft.Client.UI.Controls;
     using Intersoft.Client.UI.Controls.Interactivity;
@@ -33,6 +28,20 @@ namespace DraviTec {
         
         #pragma warning disable 1591
         
+
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent() {
+            if (_contentLoaded) {
+                return;
+            }
+            _contentLoaded = true;
+            System.Uri resourceLocater = new System.Uri("/DraviTec;component/src/dravitec/scanwnd.xaml", System.UriKind.Relative);
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+        }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
@@ -2456,6 +2465,60 @@ namespace DraviTec {
             return;
             }
             this._contentLoaded = true;
+        }
+
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        void System.Windows.Markup.IStyleConnector.Connect(int connectionId, object target) {
+            switch (connectionId)
+            {
+            case 297:
+            ((Intersoft.Client.UI.Aqua.UXCheckBox)(target)).Click += new System.Windows.RoutedEventHandler(this.ItemLeftSee_Clicked);
+            break;
+            case 298:
+            ((Intersoft.Client.UI.Aqua.UXCheckBox)(target)).Click += new System.Windows.RoutedEventHandler(this.ItemRightSee_Clicked);
+            break;
+            case 304:
+            ((Intersoft.Client.UI.Aqua.UXCheckBox)(target)).Click += new System.Windows.RoutedEventHandler(this.ItemLeftSee_Clicked);
+            break;
+            case 305:
+            ((Intersoft.Client.UI.Aqua.UXCheckBox)(target)).Click += new System.Windows.RoutedEventHandler(this.ItemRightSee_Clicked);
+            break;
+            case 311:
+            ((Intersoft.Client.UI.Aqua.UXCheckBox)(target)).Click += new System.Windows.RoutedEventHandler(this.ItemLeftSee_Clicked);
+            break;
+            case 312:
+            ((Intersoft.Client.UI.Aqua.UXCheckBox)(target)).Click += new System.Windows.RoutedEventHandler(this.ItemRightSee_Clicked);
+            break;
+            case 318:
+            ((Intersoft.Client.UI.Aqua.UXCheckBox)(target)).Click += new System.Windows.RoutedEventHandler(this.ItemLeftSee_Clicked);
+            break;
+            case 319:
+            ((Intersoft.Client.UI.Aqua.UXCheckBox)(target)).Click += new System.Windows.RoutedEventHandler(this.ItemRightSee_Clicked);
+            break;
+            case 325:
+            ((Intersoft.Client.UI.Aqua.UXCheckBox)(target)).Click += new System.Windows.RoutedEventHandler(this.ItemLeftSee_Clicked);
+            break;
+            case 326:
+            ((Intersoft.Client.UI.Aqua.UXCheckBox)(target)).Click += new System.Windows.RoutedEventHandler(this.ItemRightSee_Clicked);
+            break;
+            case 331:
+            ((Intersoft.Client.UI.Aqua.UXButton)(target)).Click += new System.Windows.RoutedEventHandler(this.UpBtnLeft_Click);
+            break;
+            case 332:
+            ((Intersoft.Client.UI.Aqua.UXButton)(target)).Click += new System.Windows.RoutedEventHandler(this.DownBtnLeft_Click);
+            break;
+            case 333:
+            ((Intersoft.Client.UI.Aqua.UXButton)(target)).Click += new System.Windows.RoutedEventHandler(this.UpBtnRight_Click);
+            break;
+            case 334:
+            ((Intersoft.Client.UI.Aqua.UXButton)(target)).Click += new System.Windows.RoutedEventHandler(this.DownBtnRight_Click);
+            break;
+            case 363:
+            ((System.Windows.Controls.RadioButton)(target)).Click += new System.Windows.RoutedEventHandler(this.ShoeSelectBtn_Click);
+            break;
+            }
         }
     }
 }
