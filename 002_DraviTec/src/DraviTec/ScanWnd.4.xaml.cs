@@ -83,70 +83,6 @@ namespace DraviTec
             _Busy = false;
         }
 
-        // 2023-09-27 添加 footprint 上方紅色框線
-        private void OptionalSelect10_Click(object sender, RoutedEventArgs e)
-        {
-            if (!_bInit) 
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            int Retval = 0;
-
-            if (OptionalSelect10.CheckedState == true)
-                Retval = App.mylsrSdk.SetSetting(27, 1);
-            else
-                Retval = App.mylsrSdk.SetSetting(27, 0);
-
-            Vis10.Visibility = OptionalSelect10.CheckedState == true ? Visibility.Visible : Visibility.Collapsed;
-
-            _Busy = false;
-        }
-
-        private void HighSpeedSelect_Click(object sender, Intersoft.Client.Framework.ISRoutedEventArgs e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            _Busy = true;
-
-            if (e.OriginalSource == HighSpeedSelect_2) //Checked
-            {
-                int Retval = App.mylsrSdk.SetSetting(17, 1);
-            }
-            else if (e.OriginalSource == HighSpeedSelect_1) //UnChecked
-            {
-                int Retval = App.mylsrSdk.SetSetting(17, 0);
-            }
-
-            _Busy = false;
-        }
-
-        private void NominalShoeSize_Click(object sender, RoutedEventArgs e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            int Retval = 0;
-
-            if (NominalShoeSize.CheckedState == true)
-                Retval = App.mylsrSdk.SetSetting(28, 1);
-            else
-                Retval = App.mylsrSdk.SetSetting(28, 0);
-
-            GP_Nomina_Shoe.Visibility = NominalShoeSize.CheckedState == true ? Visibility.Visible : Visibility.Collapsed;
-
-            _Busy = false;
-        }
-
         private void GP_PICTURE_Click(object sender, RoutedEventArgs e)
         {
             if (!_bInit) //不可以搶在初始化前面
@@ -169,24 +105,6 @@ namespace DraviTec
 
 
             _Busy = false;
-        }
-
-        private void QRClosePopup_Click(object sender, RoutedEventArgs e)
-        {
-            QRDlg.IsOpen = false;
-        }
-
-        private void QR_Click(object sender, RoutedEventArgs e)
-        {
-            _QRSelectValue = QRSelect.CheckedState == true ? 1 : 0;
-
-            int Retval = App.mylsrSdk.SetSetting(15, _QRSelectValue);
-
-            if (_QRSelectValue == 1)
-            {
-                Thread FtpThread = new Thread(FtpConnectProcess);
-                FtpThread.Start();
-            }
         }
 
         private void ShoeSelectBtn_Click(object sender, RoutedEventArgs e)
@@ -302,57 +220,6 @@ namespace DraviTec
             _Busy = false;
         }
 
-        private void FoamLaserExpAllowSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            int nIndex = (int)FoamLaserExpAllowSlider.Value;
-
-            int nPara = 32;
-            int Retval = App.mylsrSdk.SetSetting(nPara, nIndex);
-        }
-
-        private void FoamColorExpAllowSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            int nIndex = (int)FoamColorExpAllowSlider.Value;
-            int nPara = 33;
-            int Retval = App.mylsrSdk.SetSetting(nPara, nIndex);
-        }
-
-        private void cbxFootShapeExp_SelectionChanged(object sender, Intersoft.Client.Framework.SelectionChangedEventArgs e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            int nLdataOut;
-            int Retval;
-
-            int nSelectedIndex = (int)cbxFootShapeExp.SelectedIndex;
-            int nPara = 42;
-            int nValue = nSelectedIndex;
-            Retval = App.mylsrSdk.SetSetting(nPara, nValue);
-
-            nPara = 34;
-            nLdataOut = 0;
-            Retval = App.mylsrSdk.GetSetting(0, nPara, out nLdataOut);
-            FootShapeLaserExpAllowSlider.Value = nLdataOut;
-
-            nPara = 35;
-            Retval = App.mylsrSdk.GetSetting(0, nPara, out nLdataOut);
-            FootShapeColorExpAllowSlider.Value = nLdataOut;
-
-            _Busy = false;
-        }
-
         private void FootShapeLaserExpAllowSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
             if (!_bInit) //不可以搶在初始化前面
@@ -361,17 +228,6 @@ namespace DraviTec
             int nIndex = (int)FootShapeLaserExpAllowSlider.Value;
 
             int nPara = 34;
-            int Retval = App.mylsrSdk.SetSetting(nPara, nIndex);
-
-        }
-
-        private void FootShapeColorExpAllowSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            int nIndex = (int)FootShapeColorExpAllowSlider.Value;
-            int nPara = 35;
             int Retval = App.mylsrSdk.SetSetting(nPara, nIndex);
 
         }
@@ -400,71 +256,6 @@ namespace DraviTec
                 Retval = App.mylsrSdk.SetSetting(47, 1);
             else
                 Retval = App.mylsrSdk.SetSetting(47, 0);
-
-            _Busy = false;
-        }
-
-        private void OpenWebAfterSaving_Click(object sender, RoutedEventArgs e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            int Retval = 0;
-
-            if (OpenWebAfterSaving.CheckedState == true)
-                Retval = App.mylsrSdk.SetSetting(54, 1);
-            else
-                Retval = App.mylsrSdk.SetSetting(54, 0);
-
-            _Busy = false;
-        }
-
-        private void ColorSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            if (RedSlider == null || GreenSlider == null || BlueSlider == null)
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            byte byR = (byte)RedSlider.Value;
-            byte byG = (byte)GreenSlider.Value;
-            byte byB = (byte)BlueSlider.Value;
-
-            Application.Current.Resources.Remove("AppBackground");
-            Application.Current.Resources.Add("AppBackground", new SolidColorBrush(Color.FromRgb(byR, byG, byB)));
-
-            _Busy = false;
-        }
-
-        private void Slider_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            if (RedSlider == null || GreenSlider == null || BlueSlider == null)
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            int Retval = 0;
-
-            Retval = App.mylsrSdk.SetSetting(44, (int)RedSlider.Value);
-            Retval = App.mylsrSdk.SetSetting(45, (int)GreenSlider.Value);
-            Retval = App.mylsrSdk.SetSetting(46, (int)BlueSlider.Value);
 
             _Busy = false;
         }
@@ -534,27 +325,6 @@ namespace DraviTec
 
             _Busy = false;
         }
-        private void IconSlider_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            if (IconRedSlider == null || IconGreenSlider == null || IconBlueSlider == null)
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            int Retval = 0;
-
-            Retval = App.mylsrSdk.SetSetting(48, (int)IconRedSlider.Value);
-            Retval = App.mylsrSdk.SetSetting(49, (int)IconGreenSlider.Value);
-            Retval = App.mylsrSdk.SetSetting(50, (int)IconBlueSlider.Value);
-
-            _Busy = false;
-        }
 
         private void Paper_Type_Checked(object sender, Intersoft.Client.Framework.ISRoutedEventArgs e)
         {
@@ -571,26 +341,6 @@ namespace DraviTec
             {
                 Retval = App.mylsrSdk.SetSetting(51, 1);
             }
-        }
-
-        private void NoMarkingonPictures_Click(object sender, RoutedEventArgs e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            int Retval = 0;
-
-            if (NoMarkingonPictures.CheckedState == true)
-                Retval = App.mylsrSdk.SetSetting(52, 1);
-            else
-                Retval = App.mylsrSdk.SetSetting(52, 0);
-
-            _Busy = false;
         }
 
         private void Server_Type_Checked(object sender, Intersoft.Client.Framework.ISRoutedEventArgs e)
@@ -660,134 +410,9 @@ namespace DraviTec
             UXTextBox_LostFocus(null, null);
         }
 
-        private void DefaultIconColor_Click(object sender, RoutedEventArgs e)
-        {
-            const byte byR = 64;
-            const byte byG = 174;
-            const byte byB = 206;
-
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            if (IconRedSlider == null || IconGreenSlider == null || IconBlueSlider == null)
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            IconRedSlider.Value = byR;
-            IconGreenSlider.Value = byG;
-            IconBlueSlider.Value = byB;
-
-            Application.Current.Resources.Remove("ButtonIconColor");
-            Application.Current.Resources.Add("ButtonIconColor", new SolidColorBrush(Color.FromRgb(byR, byG, byB)));
-
-            _Busy = false;
-
-            UXTextBox_IconLostFocus(null, null);
-        }
-
         private void AllowSlider_P_PreviewMouseWheel(object sender, MouseWheelEventArgs e)
         {
             e.Handled = true;
-        }
-
-        private void UXTextBox_PlantarLostFocus(object sender, RoutedEventArgs e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            if (PlantarRedSlider == null || PlantarGreenSlider == null || PlantarBlueSlider == null)
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            int Retval = 0;
-
-            Retval = App.mylsrSdk.SetSetting(55, (int)PlantarRedSlider.Value);
-            Retval = App.mylsrSdk.SetSetting(56, (int)PlantarGreenSlider.Value);
-            Retval = App.mylsrSdk.SetSetting(57, (int)PlantarBlueSlider.Value);
-
-            Retval = App.mylsrSdk.AnalyzeChangeDepthColor_ISO();
-
-            _Busy = false;
-        }
-
-        private void PlantarSlider_MouseUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
-        {
-            UXTextBox_PlantarLostFocus(null, null);
-        }
-
-        private void DefaultPlantarColor_Click(object sender, RoutedEventArgs e)
-        {
-            const byte byR = 127;
-            const byte byG = 20;
-            const byte byB = 20;
-
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            if (PlantarRedSlider == null || PlantarGreenSlider == null || PlantarBlueSlider == null)
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            PlantarRedSlider.Value = byR;
-            PlantarGreenSlider.Value = byG;
-            PlantarBlueSlider.Value = byB;
-
-            _Busy = false;
-
-            UXTextBox_PlantarLostFocus(null, null);
-        }
-        private void UXTextBox_TextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e)
-        {
-            UXTextBox_PlantarLostFocus(null, null);
-        }
-
-        private void ExternalLightFiltering_Click(object sender, RoutedEventArgs e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            if (_Busy)
-                return;
-
-            _Busy = true;
-
-            int Retval = 0;
-
-            if (ExternalLightFiltering.CheckedState == true)
-                Retval = App.mylsrSdk.SetSetting(58, 1);
-            else
-                Retval = App.mylsrSdk.SetSetting(58, 0);
-
-            _Busy = false;
-        }
-
-        private void Report_Length_Checked(object sender, Intersoft.Client.Framework.ISRoutedEventArgs e)
-        {
-            if (!_bInit) //不可以搶在初始化前面
-                return;
-
-            Int32 Retval;
-
-            if (e.OriginalSource == GP_Report_Length_1)
-            {
-                Retval = App.mylsrSdk.SetSetting(60, 0);
-            }
-            else if (e.OriginalSource == GP_Report_Length_2)
-            {
-                Retval = App.mylsrSdk.SetSetting(60, 1);
-            }
         }
     }
 }

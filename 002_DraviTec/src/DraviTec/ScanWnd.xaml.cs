@@ -118,13 +118,13 @@ namespace DraviTec
         /// Tracks whether data exists for the feet. It decides whether views and measurements that
         /// need foot data can be enabled.
         /// </summary>
-        private Boolean _bHasFootLR;
+        private Boolean _bHasFootLR = true;
         /// <summary>
         /// Index into the recommended shoe list. It is only meaningful while that list holds at
         /// least that many items.
         /// </summary>
         public int _nSelectedShoeIndex;
-        private SITEINFO _siteInfo;
+        private SITEINFO _siteInfo = new SITEINFO();
         internal Grid LayoutRoot;
         internal TextBlock MainWndTitle;
         internal UXFlatButton BtnMini;
@@ -496,14 +496,6 @@ namespace DraviTec
         private bool _contentLoaded;        
 
         /// <summary>
-        /// ShellExecute returns an HINSTANCE-style value. Values greater than 32 mean success, and
-        /// 32 or less are error codes, so compare the numeric value rather than checking against
-        /// zero.
-        /// </summary>
-        [DllImport("shell32.dll")]
-        public static extern IntPtr ShellExecute(IntPtr hwnd, string lpszOp, string lpszFile, string lpszParams, string lpszDir, ShowWindowCommands FsShowCmd);
-
-        /// <summary>
         /// Returns true when the system reports an internet connection. On return, dwFlag holds bit
         /// flags that describe the connection type. dwReserved must be 0. A true result does not
         /// guarantee that a particular server can be reached.
@@ -541,16 +533,6 @@ namespace DraviTec
         /// </summary>
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
         internal static extern IntPtr SendMessage(IntPtr hwnd, int msg, IntPtr wParam,string lParam);
-
-        /// <summary>
-        /// Blocks keyboard and mouse input to all applications until it is called again with false,
-        /// or until the calling thread exits. The call fails and returns false without elevated
-        /// rights. Every true call must be paired with a false call on every path, including
-        /// exceptions, or the machine stays unusable for the user. Ctrl+Alt+Del also releases the
-        /// block.
-        /// </summary>
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        internal static extern bool BlockInput(bool fBlockIt);
 
         private static ThreadStart ai;
 

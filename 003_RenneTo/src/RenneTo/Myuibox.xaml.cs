@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Threading;
 using System.Windows.Input;
 
-namespace RenneTo
+namespace DraviTec
 {
     public partial class MyUIBox : Window
     {

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace RenneTo
+namespace DraviTec
 {
     using System;
     using System.IO;
@@ -11,7 +11,7 @@ namespace RenneTo
     using System.Windows.Media;
     using System.Windows.Media.Imaging;
     using Intersoft.Client.Framework;
-    using RenneTo.Extended;
+    using DraviTec.Extended;
 
     public partial class ScanWnd
     {
@@ -160,6 +160,8 @@ namespace RenneTo
             }
             if (AnalyzeSelect.CheckedState == true && AnalyzeSelect.CheckedState.HasValue)
             {
+                QRSelect.IsEnabled = true;
+                ShoeSelect.IsEnabled = true;
                 _nANALYZE = 1;
                 AnalyzeLabel.Visibility = System.Windows.Visibility.Visible;
                 if (MyTab.SelectedIndex == 0)
@@ -246,83 +248,6 @@ namespace RenneTo
             // The SDK receives the new analysis flag only after the UI has been updated.
             App.mylsrSdk.SetSetting(6, _nANALYZE);
         }
-        //试鞋
-        private void ShoeSelect_Click(object sender, RoutedEventArgs e)
-        {
-            if (!_bInit)
-            {
-                return;
-            }
-            if (ShoeSelect.CheckedState == true && ShoeSelect.CheckedState.HasValue)
-            {
-                _nSHOESELECT = 1;
-                ShoeSelectLabel.Visibility = System.Windows.Visibility.Visible;
-                if (MyTab.SelectedIndex == 0)
-                {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(24);
-
-                }
-                else if (MyTab.SelectedIndex == 1)
-                {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(25);
-
-                }
-                else if (MyTab.SelectedIndex == 2)
-                {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(27);
-
-                }
-                else if (MyTab.SelectedIndex == 3)
-                {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(64);
-
-                }
-            }
-            else
-            {
-                _nSHOESELECT = 0;
-
-                ShoeSelectLabel.Visibility = System.Windows.Visibility.Collapsed;
-
-            }
-
-            int iSelect = 0;
-            if (AnalyzeSelect.CheckedState == true && AnalyzeSelect.CheckedState.HasValue)
-                iSelect = 1;
-            if (ShoeSelect.CheckedState == true && ShoeSelect.CheckedState.HasValue)
-                iSelect = 2;
-            if (RxFormSelect.CheckedState == true && RxFormSelect.CheckedState.HasValue)
-                iSelect = 3;
-
-            if (iSelect <= m_nSelectIndex)
-            {
-                BtnForwardPath.Data =  System.Windows.Application.Current.FindResource("save_v2") as GeometryGroup;
-                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert(122);
-            }
-            else
-            {
-                BtnForwardPath.Data =  System.Windows.Application.Current.FindResource("nextv2") as GeometryGroup;
-                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert(30);
-            }
-
-            if (MyTab.SelectedIndex == 0)
-            {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(24);
-            }
-            else if (MyTab.SelectedIndex == 1)
-            {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(25);
-            }
-            else if (MyTab.SelectedIndex == 2)
-            {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(27);
-            }
-            else if (MyTab.SelectedIndex == 3)
-            {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(64);
-            }
-            App.mylsrSdk.SetSetting(16, _nSHOESELECT);
-        }
         //穿鞋空隙
         private void AllowSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
@@ -399,91 +324,6 @@ namespace RenneTo
                 App.mylsrSdk.SetSetting(2, 4);
             }
         }
-        //处方
-        private void RxForm_Click(object sender, RoutedEventArgs e)
-        {
-            if (!_bInit)
-                return;
-            // _Busy keeps a second click from running this while the first is still running; every
-            // other _Busy-guarded handler also returns early meanwhile.
-            if (_Busy == true)
-                return;
-            _Busy = true;
-
-            if (RxFormSelect.CheckedState == true && RxFormSelect.CheckedState.HasValue)
-            {
-                _nRxForm = 1;
-                // The SDK is told before iSelect and the forward button are recomputed.
-                App.mylsrSdk.SetSetting(7, 1);
-                RxFormLabel.Visibility = System.Windows.Visibility.Visible;
-            }
-            else
-            {
-                _nRxForm = 0;
-                App.mylsrSdk.SetSetting(7, 0);
-                RxFormLabel.Visibility = System.Windows.Visibility.Collapsed;
-            }
-
-            int iSelect = 0;
-            if (AnalyzeSelect.CheckedState == true && AnalyzeSelect.CheckedState.HasValue)
-                iSelect = 1;
-            if (ShoeSelect.CheckedState == true && ShoeSelect.CheckedState.HasValue)
-                iSelect = 2;
-            if (RxFormSelect.CheckedState == true && RxFormSelect.CheckedState.HasValue)
-                iSelect = 3;
-
-            if (iSelect <= m_nSelectIndex)
-            {
-                BtnForwardPath.Data =  System.Windows.Application.Current.FindResource("save_v2") as GeometryGroup;
-                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert(122);
-            }
-            else
-            {
-                BtnForwardPath.Data =  System.Windows.Application.Current.FindResource("nextv2") as GeometryGroup;
-                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert(30);
-            }
-            if (MyTab.SelectedIndex == 0)
-            {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(24);
-
-            }
-            else if (MyTab.SelectedIndex == 1)
-            {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(25);
-
-            }
-            else if (MyTab.SelectedIndex == 2)
-            {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(27);
-
-            }
-            else if (MyTab.SelectedIndex == 3)
-            {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(64);
-
-            }
-            _Busy = false;
-
-        }
-        //切换显示方式
-        private void BtnDisplay_A_Click(object sender, RoutedEventArgs e)
-        {
-            if (_Busy != false)
-                return;
-            _Busy = true;
-            int nDisplayMode = 0;
-            // The SDK picks the next mode and reports it. A mode outside 0 to 2 leaves the current
-            // icon in place.
-            App.mylsrSdk.AnalyzeChangeDisplay(out nDisplayMode);
-            if (nDisplayMode == 0)
-                BtnDisplay_A.Icon = new BitmapImage(new Uri("/RenneTo;component/image/color.png", UriKind.RelativeOrAbsolute));
-            if (nDisplayMode == 1)
-                BtnDisplay_A.Icon = new BitmapImage(new Uri("/RenneTo;component/image/solid.png", UriKind.RelativeOrAbsolute));
-            if (nDisplayMode == 2)
-                BtnDisplay_A.Icon = new BitmapImage(new Uri("/RenneTo;component/image/isomap2.png", UriKind.RelativeOrAbsolute));
-
-            _Busy = false;
-        }
         //个性化视角选项
         private void menu1_Click(object sender, ISRoutedEventArgs e)
         {
@@ -515,23 +355,6 @@ namespace RenneTo
         private void menu5_Click(object sender, ISRoutedEventArgs e)
         {
             App.mylsrSdk.AnalyzeViews(4);
-        }
-        //足部坐标系
-        private void GP_Axis_Checked(object sender, ISRoutedEventArgs e)
-        {
-            if (!_bInit)
-            {
-                return;
-            }
-            if (e.OriginalSource == GP_AXIS_1)
-            {
-                App.mylsrSdk.SetSetting(10, 0);
-                return;
-            }
-            if (e.OriginalSource == GP_AXIS_2)
-            {
-                App.mylsrSdk.SetSetting(10, 1);
-            }
         }
         /// <summary>
         /// Handles the ValueChanged event of the AllowSlider_P control.
@@ -595,38 +418,6 @@ namespace RenneTo
             }
         }
 
-        /// <summary>
-        /// Unlike BtnFullScreen_Click, this is guarded by _Busy, not _bInit, and it leaves the side
-        /// buttons as they are.
-        /// </summary>
-        private void BtnFullScreen_A_Click(object sender, RoutedEventArgs e)
-        {
-            if (_Busy != false)
-                return;
-            _Busy = true;
-
-            if (BtnFullScreen_A.CheckedState == true && BtnFullScreen_A.CheckedState.HasValue)
-            {
-                ((RowDefinitionExtended)LayoutRoot.RowDefinitions[0]).Visible = false;
-                double a = SystemParameters.WorkArea.Width;
-                Width = a;
-                Left = 1;
-                App.mylsrSdk.RefreshPos(1, 0);
-            }
-            else
-            {
-                ((RowDefinitionExtended)LayoutRoot.RowDefinitions[0]).Visible = true;
-                Width = _dbOldWndWidth;
-                Left = _dbOldWndLeft;
-                App.mylsrSdk.RefreshPos(1, 1);
-            }
-            _Busy = false;
-        }
-
-        private void DragWindow(object sender, MouseButtonEventArgs e)
-        {
-            DragMove();
-        }
         /// <summary>
         /// Handles the Click event of the CloseMainWnd control.
         /// </summary>
@@ -707,23 +498,6 @@ namespace RenneTo
         private void Scanmenu5_Click(object sender, ISRoutedEventArgs e)
         {
             App.mylsrSdk.Scan3DViews(4);
-        }
-
-        private void BtnAnnotate_Click(object sender, RoutedEventArgs e)
-        {
-            if (_Busy != false)
-                return;
-            _Busy = true;
-            //先截图，再标示。
-            App.mylsrSdk.SaveResult(100, 1, 1);
-
-            AnotateWnd AnotateWindow = new AnotateWnd();
-            AnotateWindow.SetFather(0);
-            // ShowDialog blocks until the annotation window closes, so _Busy stays true for that
-            // whole time and every busy-guarded handler is ignored meanwhile.
-            AnotateWindow.ShowDialog();
-
-            _Busy = false;
         }
 
         private void BtnMeasureLeft_Click(object sender, RoutedEventArgs e)

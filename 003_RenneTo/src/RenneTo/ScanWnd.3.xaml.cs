@@ -8,7 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using EllaRia;
 
-namespace RenneTo
+namespace DraviTec
 {
     public partial class ScanWnd : Window
     {

@@ -8,17 +8,12 @@ using System.Runtime.InteropServices;
 using System.IO;
 using System.ComponentModel;
 
-using Intersoft.Client.UI.Aqua;
-using Intersoft.Client.UI.Controls.Interactivity;
-using Intersoft.Client.UI.Data;
 using System.Windows.Threading;
-using Intersoft.Client.UI.Aqua.UXInput;
-using Intersoft.Client.UI.Navigation;
 using System.Threading.Tasks;
 using System.Windows.Automation.Peers;
 using System.Threading;
 
-namespace RenneTo
+namespace DraviTec
 {
     public partial class ScanWnd : Window
     {

@@ -1,4 +1,4 @@
-namespace RenneTo {
+namespace DraviTec {
     using System;
     using System.Text;
     using System.Windows;
@@ -6,20 +6,12 @@ namespace RenneTo {
     using System.Windows.Media.Animation;
 
 
-    using Intersoft.Client.UI.Controls;
-    using Intersoft.Client.UI.Data;
-    using Intersoft.Client.UI.Input;
-    using lsrSdk_CSharp;
-    using Intersoft.Client.UI.Converters;
     using System.Windows.Resources;
     using System.Windows.Threading;
-    using Intersoft.Client.UI.Navigation;
-    using RenneTo.Extended;
+    using DraviTec.Extended;
     using System.Windows.Interop;
     using System.IO.Ports;
     using System.Security.Permissions;
-
-    using Intersoft.Client.UI.Aqua;
 
     public partial class ScanWnd : Window {
         /// <summary>
@@ -498,208 +490,6 @@ namespace RenneTo {
             App.mylsrSdk.SetMeasurementHighlight(-1);
         }
 
-        /// <summary>
-        /// Per-row variant of Foot_LeftSee_Clicked. It reads each row's own checkbox instead of the
-        /// group checkbox and resends all 45 left-foot states in the same SDK order.
-        /// </summary>
-        private void ItemLeftSee_Clicked(object sender, RoutedEventArgs e) {
-            int Index = 0;
-
-            for (int j = 0; j < 5; j++) {
-                bool Visible = Foot_Collection_L[j].ItemLeftSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 0);
-            }
-            Index = Index + 5;
-
-            for (int j = 0; j < 4; j++) {
-                bool Visible = Foot_Collection_W[j].ItemLeftSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 0);
-            }
-            Index = Index + 4;
-
-            for (int j = 0; j < 9; j++) {
-                bool Visible = Foot_Collection_H[j].ItemLeftSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 0);
-            }
-            Index = Index + 9;
-
-            for (int j = 0; j < 2; j++) {
-                bool Visible = Foot_Collection_A[j].ItemLeftSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 0);
-            }
-            Index = Index + 2;
-
-            for (int j = 0; j < 5; j++) {
-                bool Visible = Foot_Collection_G[j].ItemLeftSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 0);
-            }
-            Index = Index + 5;
-
-            bool Visible1 = Foot_Collection_A[2].ItemLeftSee;
-            int ivisible1 = Visible1 ? 1 : 0;
-            App.mylsrSdk.SetMeasurementVisible(Index, ivisible1, 0);
-            Index = Index + 1;
-
-            bool Visible2 = Foot_Collection_W[4].ItemLeftSee;
-            int ivisible2 = Visible2 ? 1 : 0;
-            App.mylsrSdk.SetMeasurementVisible(Index, ivisible2, 0);
-            Index = Index + 1;
-
-            bool Visible3 = Foot_Collection_G[5].ItemLeftSee;
-            int ivisible3 = Visible3 ? 1 : 0;
-            App.mylsrSdk.SetMeasurementVisible(Index, ivisible3, 0);
-            Index = Index + 1;
-
-            bool Visible4 = Foot_Collection_H[9].ItemLeftSee;
-            int ivisible4 = Visible4 ? 1 : 0;
-            App.mylsrSdk.SetMeasurementVisible(Index, ivisible4, 0);
-            Index = Index + 1;
-
-            for (int j = 5; j < 10; j++) {
-                bool Visible = Foot_Collection_L[j].ItemLeftSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j - 5, iVisible, 0);
-            }
-            Index = Index + 5;
-
-            for (int j = 10; j < 13; j++) {
-                bool Visible = Foot_Collection_L[j].ItemLeftSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j - 10, iVisible, 0);
-            }
-            Index = Index + 3;
-
-            for (int j = 5; j < 10; j++) {
-                bool Visible = Foot_Collection_W[j].ItemLeftSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j - 5, iVisible, 0, (j == 9) ? 1 : 0);
-            }
-            Index = Index + 5;
-
-            for (int j = 0; j < 3; j++) {
-                bool Visible = Foot_Collection_G[6 + j].ItemLeftSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 0);
-            }
-            Index = Index + 3;
-        }
-
-        /// <summary>
-        /// Per-row variant for the right foot. Besides W[9] (index 41), L[12] (index 36) also
-        /// passes 1 as the fourth argument here.
-        /// </summary>
-        private void ItemRightSee_Clicked(object sender, RoutedEventArgs e) {
-            int Index = 0;
-
-            for (int j = 0; j < 5; j++) {
-                bool Visible = Foot_Collection_L[j].ItemRightSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 1);
-            }
-            Index = Index + 5;
-
-            for (int j = 0; j < 4; j++) {
-                bool Visible = Foot_Collection_W[j].ItemRightSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 1);
-            }
-            Index = Index + 4;
-
-            for (int j = 0; j < 9; j++) {
-                bool Visible = Foot_Collection_H[j].ItemRightSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 1);
-            }
-            Index = Index + 9;
-
-            for (int j = 0; j < 2; j++) {
-                bool Visible = Foot_Collection_A[j].ItemRightSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 1);
-            }
-            Index = Index + 2;
-
-            for (int j = 0; j < 5; j++) {
-                bool Visible = Foot_Collection_G[j].ItemRightSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 1);
-            }
-            Index = Index + 5;
-
-            bool Visible1 = Foot_Collection_A[2].ItemRightSee;
-            int ivisible1 = Visible1 ? 1 : 0;
-            App.mylsrSdk.SetMeasurementVisible(Index, ivisible1, 1);
-            Index = Index + 1;
-
-            bool Visible2 = Foot_Collection_W[4].ItemRightSee;
-            int ivisible2 = Visible2 ? 1 : 0;
-            App.mylsrSdk.SetMeasurementVisible(Index, ivisible2, 1);
-            Index = Index + 1;
-
-            bool Visible3 = Foot_Collection_G[5].ItemRightSee;
-            int ivisible3 = Visible3 ? 1 : 0;
-            App.mylsrSdk.SetMeasurementVisible(Index, ivisible3, 1);
-            Index = Index + 1;
-
-            bool Visible4 = Foot_Collection_H[9].ItemRightSee;
-            int ivisible4 = Visible4 ? 1 : 0;
-            App.mylsrSdk.SetMeasurementVisible(Index, ivisible4, 1);
-            Index = Index + 1;
-
-            for (int j = 5; j < 10; j++) {
-                bool Visible = Foot_Collection_L[j].ItemRightSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j - 5, iVisible, 1);
-            }
-            Index = Index + 5;
-
-            for (int j = 10; j < 13; j++) {
-                bool Visible = Foot_Collection_L[j].ItemRightSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j - 10, iVisible, 1, (j == 12) ? 1 : 0);
-            }
-            Index = Index + 3;
-
-            for (int j = 5; j < 10; j++) {
-                bool Visible = Foot_Collection_W[j].ItemRightSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j - 5, iVisible, 1, (j == 9) ? 1 : 0);
-            }
-            Index = Index + 5;
-
-            for (int j = 0; j < 3; j++) {
-                bool Visible = Foot_Collection_G[6 + j].ItemRightSee;
-                int iVisible = Visible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(Index + j, iVisible, 1);
-            }
-            Index = Index + 3;
-        }
-
-        /// <summary>
-        /// The first argument selects the foot as elsewhere in this window (0 left, 1 right). The
-        /// second is a one-step size change.
-        /// </summary>
-        private void UpBtnLeft_Click(object sender, RoutedEventArgs e) {
-            App.mylsrSdk.ChangeShoeSizeDelta(0, 1);
-        }
-
-        private void DownBtnLeft_Click(object sender, RoutedEventArgs e) {
-            App.mylsrSdk.ChangeShoeSizeDelta(0, -1);
-        }
-
-        private void UpBtnRight_Click(object sender, RoutedEventArgs e) {
-            App.mylsrSdk.ChangeShoeSizeDelta(1, 1);
-        }
-
-        private void DownBtnRight_Click(object sender, RoutedEventArgs e) {
-            App.mylsrSdk.ChangeShoeSizeDelta(1, -1);
-        }
-
         private void RealColorSelect_Click(object sender, RoutedEventArgs e) {
             // Events raised before _bInit is set are ignored, so control values assigned during
             // setup are not pushed to the SDK.
@@ -731,44 +521,6 @@ namespace RenneTo {
             App.mylsrSdk.FlipLRFoot(1);
         }
 
-        private void Scanmenu6_Click(object sender, Intersoft.Client.Framework.ISRoutedEventArgs e) {
-            App.mylsrSdk.Scan3DViews(6);
-        }
-
-        private void Scanmenu7_Click(object sender, Intersoft.Client.Framework.ISRoutedEventArgs e) {
-            App.mylsrSdk.Scan3DViews(7);
-        }
-
-        private void menu6_Click(object sender, Intersoft.Client.Framework.ISRoutedEventArgs e) {
-            App.mylsrSdk.AnalyzeViews(6);
-        }
-
-        private void menu7_Click(object sender, Intersoft.Client.Framework.ISRoutedEventArgs e) {
-            App.mylsrSdk.AnalyzeViews(7);
-        }
-
-        private void BtnOptional_Click(object sender, RoutedEventArgs e) {
-            if (!_bInit) return;
-            this.OptionalDlg.IsOpen = !this.OptionalDlg.IsOpen;
-        }   
-
-        private void OptionalClosePopup_Click(object sender, RoutedEventArgs e) {
-            this.OptionalDlg.IsOpen = false;
-        }
-
-        private void LaserExpAllowSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e) {
-            if (!_bInit) return;
-            // The cast truncates toward zero, so a slider value of 12.7 is sent as 12.
-            int iValue = (int)(LaserExpAllowSlider.Value);
-            App.mylsrSdk.SetSetting(30, iValue);
-        }
-
-        private void ColorExpAllowSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e) {
-            if (!_bInit) return;
-            int iValue = (int)(ColorExpAllowSlider.Value);
-            App.mylsrSdk.SetSetting(31, iValue);
-        }
-
         /// <summary>
         /// Selecting an object exposure preset (setting 40) changes the two exposure limits in the
         /// SDK. They are read back into the sliders below.
@@ -792,30 +544,6 @@ namespace RenneTo {
             iCommand = 31;
             App.mylsrSdk.GetSetting(0, iCommand, out Value1);
             ColorExpAllowSlider.Value = (double)Value1;
-            _Busy = false;
-        }
-
-        /// <summary>
-        /// Setting 18 and the visibility of Vis1 both follow the checkbox. A null state sends 0 and
-        /// collapses Vis1.
-        /// </summary>
-        private void OptionalSelect1_Click(object sender, RoutedEventArgs e) {
-            if (!_bInit) {
-                return;
-            }
-            if (_Busy) {
-                return;
-            }
-            _Busy = true;
-            int iVal = 18;
-            if (OptionalSelect1.CheckedState == true) {
-                App.mylsrSdk.SetSetting(iVal, 1);
-            } else {
-                App.mylsrSdk.SetSetting(iVal, 0);
-            }
-            Vis1.Visibility = OptionalSelect1.CheckedState == true
-                    ? System.Windows.Visibility.Visible
-                    : System.Windows.Visibility.Collapsed;
             _Busy = false;
         }
 

@@ -11,16 +11,9 @@ using System.Windows.Forms;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using WhisUI.Base;
 
-using WhisUI.Data;
-
-using WhisUI.Constants;
-using Intersoft.Client.UI.Aqua;
-using Intersoft.Client.UI.Controls;
 using Intersoft.Client.UI.Data;
 using System.Windows.Media.Imaging;
-using BusyIndicators;
 using System.Windows.Threading;
 using ZXing;
 using ZXing.Common;
@@ -31,7 +24,6 @@ using Button = System.Windows.Controls.Button;
 using CheckBox = System.Windows.Controls.CheckBox;
 using ComboBox = System.Windows.Controls.ComboBox;
 using Control = System.Windows.Controls.Control;
-using DataGrid = Intersoft.Client.UI.Controls.DataGrid;
 using Image = System.Windows.Controls.Image;
 using Label = System.Windows.Controls.Label;
 using MessageBox = System.Windows.MessageBox;
@@ -41,12 +33,10 @@ using ToolTip = System.Windows.Controls.ToolTip;
 using UserControl = System.Windows.Controls.UserControl;
 using Window = System.Windows.Window;
 using System.Windows.Media.Animation;
-using WhisUI.Utility;
-using WhisUI;
 
 using XPOD.Core;
 
-namespace XPOD_Rocket
+namespace DraviTec
 {
     /// <summary>
     /// Interaction logic for ScanWnd.xaml
@@ -83,11 +73,11 @@ namespace XPOD_Rocket
 
             App.mylsrSdk.ChangeDisplay(out nFlag);
             if (nFlag == 0)
-                BtnDisplay.Icon = new BitmapImage(new Uri("/XPOD_Rocket;component/image/color.png", UriKind.Relative));
+                BtnDisplay.Icon = new BitmapImage(new Uri("/DraviTec;component/image/color.png", UriKind.Relative));
             if (nFlag == 1)
-                BtnDisplay.Icon = new BitmapImage(new Uri("/XPOD_Rocket;component/image/solid.png", UriKind.Relative));
+                BtnDisplay.Icon = new BitmapImage(new Uri("/DraviTec;component/image/solid.png", UriKind.Relative));
             if (nFlag == 2)
-                BtnDisplay.Icon = new BitmapImage(new Uri("/XPOD_Rocket;component/image/isomap2.png", UriKind.Relative));
+                BtnDisplay.Icon = new BitmapImage(new Uri("/DraviTec;component/image/isomap2.png", UriKind.Relative));
         }
 
         private void GP_Shoe_Size_By_Checked(object sender, Intersoft.Client.Framework.ISRoutedEventArgs e)
@@ -121,7 +111,7 @@ namespace XPOD_Rocket
 
                 if (!_bCanFTP)
                 {
-                    FtpLight.Source = new BitmapImage(new Uri("/XPOD_Rocket;component/image/redlight.png", UriKind.Relative));
+                    FtpLight.Source = new BitmapImage(new Uri("/DraviTec;component/image/redlight.png", UriKind.Relative));
 
                     _QRSelectValue = 0;
                     QRSelect.CheckedState = false;
@@ -130,7 +120,7 @@ namespace XPOD_Rocket
                 }
                 else
                 {
-                    FtpLight.Source = new BitmapImage(new Uri("/XPOD_Rocket;component/image/greenlight.png", UriKind.Relative));
+                    FtpLight.Source = new BitmapImage(new Uri("/DraviTec;component/image/greenlight.png", UriKind.Relative));
                     if (AnalyzeSelect.IsEnabled)
                     {
                         QRSelect.IsEnabled = true;

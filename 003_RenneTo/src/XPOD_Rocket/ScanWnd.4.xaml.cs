@@ -1,10 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using Intersoft.Client.Framework;
-using Intersoft.Client.UI.Aqua;
-using Intersoft.Client.UI.Aqua.UXInput;
 
-namespace XPOD_Rocket
+namespace DraviTec
 {
     public partial class ScanWnd : Window
     {

@@ -1,32 +1,3 @@
-using MELDERIX_LIBRARY;
-using MelderixControls;
-using BusyIndicatorControl;
-using Intersoft.Client.Framework;
-using Intersoft.Client.Framework.Core3D;
-using Intersoft.Client.UI.Aqua;
-using Intersoft.Client.UI.Aqua.UXInput;
-using Intersoft.Client.UI.Commands;
-using Intersoft.Client.UI.Controls;
-using Intersoft.Client.UI.Controls.Core;
-using Intersoft.Client.UI.Controls.Interactivity;
-using Intersoft.Client.UI.Data;
-using Intersoft.Client.UI.DataConstraints;
-using Intersoft.Client.UI.Graphics;
-using Intersoft.Client.UI.Graphics.Core3D;
-using Intersoft.Client.UI.Graphics.PanelLayout;
-using Intersoft.Client.UI.Graphics.Shapes.Primitives;
-using Intersoft.Client.UI.Graphics.Visuals3D;
-using Intersoft.Client.UI.Input;
-using Intersoft.Client.UI.Navigation;
-using Intersoft.Client.UI.NavigationControls;
-using Intersoft.Client.UI.Primitives;
-using Intersoft.Client.UI.Toolkit;
-using Intersoft.Client.UI.Toolkit.Controls.Interactivity;
-using Intersoft.Client.UI.Toolkit.Controls.Primitives;
-using Intersoft.Client.UI.Validation;
-using Intersoft.Client.UI.Validation.Primitives;
-using Intersoft.Client.Web.Controls;
-using Intersoft.Client.Web.Controls.Core;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -37,93 +8,16 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Interop;
 using System.Windows.Threading;
-using XPOD_Rocket.Video_Capture_Control;
-using XPOD_Rocket.VMControls.Core;
 using XPOD_ROCKET_LIBRARY;
 using XPOD_ROCKET_LIBRARY.S3D;
 using ZXing;
-namespace XPOD_Rocket
+namespace DraviTec
 {
 	/// <summary>
 	/// ScanWnd.xaml 的互動邏輯
 	/// </summary>
 	public partial class ScanWnd : Window
 	{
-		/// <summary>
-		/// Both speed buttons and the filter toggle are cleared first, then the one matching
-		/// App.G.HSMode is checked again, so the buttons always show the stored mode rather than
-		/// the raw click. The filter toggle ends up enabled in every case.
-		/// </summary>
-		void HighSpeedSelect_Click(object sender, ISRoutedEventArgs e)
-		{
-			HighSpeedSelect_1.IsChecked = false;
-			HighSpeedSelect_2.IsChecked = false;
-			ExternalLightFiltering.IsEnabled = true;
-			ExternalLightFiltering.IsChecked = false;
-
-			// Accuracy, HighSpeed and External all show as the second speed button. Only External
-			// also checks the filter toggle.
-			switch (App.G.HSMode)
-			{
-				case HighSpeedScan.Normal:
-					HighSpeedSelect_1.IsChecked = true;
-					break;
-				case HighSpeedScan.Accuracy:
-					HighSpeedSelect_2.IsChecked = true;
-					break;
-				case HighSpeedScan.HighSpeed:
-					HighSpeedSelect_2.IsChecked = true;
-					break;
-				case HighSpeedScan.External:
-					HighSpeedSelect_2.IsChecked = true;
-					ExternalLightFiltering.IsEnabled = true;
-					ExternalLightFiltering.IsChecked = true;
-					break;
-				default:
-					break;
-			}
-		}
-		/// <summary>
-		/// Filtering takes precedence: while it is checked the mode is External, whichever speed
-		/// button is set. When it is unchecked the mode follows the checked speed button, and with
-		/// neither checked HSMode keeps its current value.
-		/// </summary>
-		void ExternalLightFiltering_Click(object sender, RoutedEventArgs e)
-		{
-			if (ExternalLightFiltering.IsChecked == true)
-			{
-				App.G.HSMode = HighSpeedScan.External;
-
-			}
-			else if (HighSpeedSelect_1.IsChecked == true)
-			{
-				App.G.HSMode = HighSpeedScan.Normal;
-			}
-			else if (HighSpeedSelect_2.IsChecked == true)
-			{
-				App.G.HSMode = HighSpeedScan.HighSpeed;
-			}
-		}
-		public ScanWnd()
-		{
-			try
-			{
-				InitializeComponent();
-				// App.F is assigned only when InitializeComponent succeeds.
-				App.F = this;
-			}
-			catch (Exception e)
-			{
-				ISMessageBox.ShowDialog(e.Message + "\n" + e.StackTrace);
-				// After showing the error, a 500 ms System.Timers timer runs
-				// CloseMainWndTimer_Elapsed. That timer raises Elapsed on a thread-pool thread,
-				// not the UI thread.
-				App.CloseMainWndTimer = new System.Timers.Timer(500);
-				App.CloseMainWndTimer.Elapsed += new System.Timers.ElapsedEventHandler(CloseMainWndTimer_Elapsed);
-				App.CloseMainWndTimer.Start();
-			}
-
-		}
 		/// <summary>
 		/// The five workflow tab names are rebuilt on every call. Only the tab whose name equals
 		/// tt.Name is enabled and opaque. The others are disabled and made fully transparent
@@ -156,14 +50,6 @@ namespace XPOD_Rocket
 				}
 			}
 		}
-		void BtnDisplay_Click(object sender, RoutedEventArgs e)
-		{
-			BtnPerspective.IsDropDownOpen = true;
-		}
-		void BtnDisplay_A_Click(object sender, RoutedEventArgs e)
-		{
-			BtnPerspective_A.IsDropDownOpen = true;
-		}
 		void BtnBack_Click(object sender, RoutedEventArgs e)
 		{
 			MyTab.SelectedIndex -= 1;
@@ -172,108 +58,6 @@ namespace XPOD_Rocket
 		void BtnForward_Click(object sender, RoutedEventArgs e)
 		{
 			MyTab.SelectedIndex += 1;
-		}
-		/// <summary>
-		/// The left view picker goes back to its first item, then both feet reapply their current
-		/// preset. Those handlers never read sender or args, so null is passed. Finally full screen
-		/// is turned off and the two buttons swap.
-		/// </summary>
-		void BtnSanDuo_Click(object sender, RoutedEventArgs e)
-		{
-			BtnPerspective.SelectedIndex = 0;
-			BtnSanLeft_Click(null, null);
-			BtnSanRight_Click(null, null);
-			BtnFullScreen.IsChecked = false;
-			BtnSanDuo.Visibility = Visibility.Collapsed;
-			BtnBackDuo.Visibility = Visibility.Visible;
-
-		}
-		void BtnBackDuo_Click(object sender, RoutedEventArgs e)
-		{
-			BtnBackDuo.Visibility = Visibility.Collapsed;
-			BtnSanDuo.Visibility = Visibility.Visible;
-		}
-		/// <summary>
-		/// Does nothing until a scan exists. Otherwise it reapplies the right view's preset for
-		/// step m_threedsel_R (0-3), and any other value leaves the camera alone. It then unchecks
-		/// every measurement overlay and deselects the table row each overlay was showing.
-		/// </summary>
-		void BtnSanRight_Click(object sender, RoutedEventArgs e)
-		{
-			if (isScan == true)
-			{
-				switch (m_threedsel_R)
-				{
-					case 0: m_33dview_R.ChangeProperty(null, null, -90, 0, 0, null, null);
-						break;
-					case 1: m_33dview_R.ChangeProperty(5, 15, -60, 1, 1000, 0.4, 0.58);
-						break;
-					case 2: m_33dview_R.ChangeProperty(0, 180, 0, 1, 1000, 0.4, 0.58);
-						break;
-					case 3: m_33dview_R.ChangeProperty(-5, 180, 0, 1, 1000, 0.4, 0.58);
-						break;
-					default:
-						break;
-				}
-				FootLength_Visible_R.IsChecked = false;
-
-				FootGirth_Visible_R.IsChecked = false;
-
-				datagirth_R.Row[os.Girth_Select_View].Selected = false;
-				FootWidth_Visible_R.IsChecked = false;
-
-				datawidth_R.Row[os.Photo_Select_View].Selected = false;
-
-				FootHeight_Visible_R.IsChecked = false;
-
-				dataheight_R.Row[os.Height_Select_View].Selected = false;
-
-				FootAngle_Visible_R.IsChecked = false;
-
-				dataangle_R.Row[os.Angle_Select_View].Selected = false;
-			}
-		}
-
-		/// <summary>
-		/// Steps the right view back one preset, 3 to 2 to 1 to 0, and at 0 the step stays put.
-		/// Going from 1 to 0 only changes the index; the other steps also call SelectTwo or
-		/// SelectThree on the view. Overlays are cleared as on the forward path.
-		/// </summary>
-		void BtnBackRight_Click(object sender, RoutedEventArgs e)
-		{
-			if (isScan == true)
-			{
-				switch (m_threedsel_R)
-				{
-					case 1:
-						m_threedsel_R = 0;
-						break;
-					case 2: m_33dview_R.SelectTwo(true);
-						m_threedsel_R = 1;
-						break;
-					case 3: m_33dview_R.SelectThree(true);
-						m_threedsel_R = 2;
-						break;
-					default:
-						break;
-				}
-				FootLength_Visible_R.IsChecked = false;
-
-				FootGirth_Visible_R.IsChecked = false;
-
-				datagirth_R.Row[os.Girth_Select_View].Selected = false;
-				FootWidth_Visible_R.IsChecked = false;
-
-				datawidth_R.Row[os.Photo_Select_View].Selected = false;
-
-				FootHeight_Visible_R.IsChecked = false;
-
-				dataheight_R.Row[os.Height_Select_View].Selected = false;
-
-				FootAngle_Visible_R.IsChecked = false;
-
-				dataangle_R.Row[os.Angle_Select_View].Selected = false;
-			}
 		}
 		/// <summary>
 		/// Every overlay shape is first taken off the left 3D view's layout root, each removal

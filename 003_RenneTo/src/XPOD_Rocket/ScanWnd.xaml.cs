@@ -11,9 +11,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Runtime.Serialization.Formatters.Binary;
 using Microsoft.Win32;
-using Intersoft.Client.Framework.Data;
-using Intersoft.Client.UI.Aqua;
-using Intersoft.Client.UI.Navigation;
 using System.Threading;
 using System.Windows.Threading;
 using System.Drawing.Printing;
@@ -26,7 +23,7 @@ using ZXing.QrCode;
 
 using System.Xml.Serialization;
 
-namespace XPOD_Rocket
+namespace DraviTec
 {
     /// <summary>
     /// ScanWnd.xaml 的互動邏輯

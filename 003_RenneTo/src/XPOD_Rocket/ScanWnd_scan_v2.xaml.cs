@@ -1,35 +1,4 @@
-using MELDERIX_LIBRARY;
-using MelderixControls;
-using BusyIndicatorControl;
-using Intersoft.Client.Framework;
-using Intersoft.Client.Framework.Core3D;
-using Intersoft.Client.UI.Aqua;
 using Intersoft.Client.UI.Aqua.UXInput;
-using Intersoft.Client.UI.Commands;
-using Intersoft.Client.UI.Controls;
-using Intersoft.Client.UI.Controls.Core;
-using Intersoft.Client.UI.Controls.Interactivity;
-using Intersoft.Client.UI.Data;
-using Intersoft.Client.UI.DataConstraints;
-using Intersoft.Client.UI.Graphics;
-using Intersoft.Client.UI.Graphics.Core3D;
-using Intersoft.Client.UI.Graphics.PanelLayout;
-using Intersoft.Client.UI.Graphics.Shapes;
-using Intersoft.Client.UI.Graphics.Shapes.Primitives;
-using Intersoft.Client.UI.Graphics.Visuals3D;
-using Intersoft.Client.UI.Input;
-using Intersoft.Client.UI.Navigation;
-using Intersoft.Client.UI.NavigationControls;
-using Intersoft.Client.UI.Primitives;
-using Intersoft.Client.UI.Recorder;
-using Intersoft.Client.UI.Toolkit;
-using Intersoft.Client.UI.Toolkit.Controls.Interactivity;
-using Intersoft.Client.UI.Toolkit.Controls.Primitives;
-using Intersoft.Client.UI.Validation;
-using Intersoft.Client.UI.Validation.Primitives;
-using Intersoft.Client.Web.Controls;
-using Intersoft.Client.Web.Controls.Core;
-using UserAccountMgr;
 using System;
 using System.IO.Ports;
 using System.Windows;
@@ -40,7 +9,7 @@ using System.Windows.Media;
 using System.Windows.Threading;
 using XPOD_ROCKET_LIBRARY;
 using ZXing;
-namespace XPOD_Rocket
+namespace DraviTec
 {
 	/// <summary>
 	/// ScanWnd.xaml 的互動邏輯

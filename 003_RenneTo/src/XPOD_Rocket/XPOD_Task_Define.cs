@@ -1,4 +1,4 @@
-namespace XPOD_Rocket
+namespace DraviTec
 {
     /// <summary>
     /// Members take implicit values from zero in declaration order, so inserting or reordering
