@@ -43,3 +43,55 @@ namespace DraviTec
         public int gender;
     };
 }
+
+namespace DraviTec
+{
+    /// <summary>
+    /// taskMsg.taskID of the enum dialect of the task link (ScanWnd.TaskProcessor). Declared in
+    /// DraviTec, so TaskStatus below wins over System.Threading.Tasks.TaskStatus in its users.
+    /// </summary>
+    public enum TaskIndex
+    {
+        eTASK_READY,
+        eTASK_ENABLE,
+        eTASK_SET_FOOT,
+        eTASK_BACK,
+        eTASK_SCAN,
+        eTASK_ROCKET_FINISH
+    };
+
+    /// <summary>
+    /// taskMsg.taskStatus of the enum dialect. UNKNOWN is -1, so "no matching command" never
+    /// equals a status of either dialect (the numeric one uses 10, 14, 18, 20 and 21).
+    /// </summary>
+    public enum TaskStatus
+    {
+        eTASK_STATUS_UNKNOWN = -1,
+        eTASK_STATUS_READY,
+        eTASK_STATUS_STARTED,
+        eTASK_STATUS_RESET,
+        eTASK_STATUS_PAUSE,
+        eTASK_STATUS_BACK,
+        eTASK_STATUS_SCAN,
+        eTASK_STATUS_FINISHED
+    };
+
+    /// <summary>
+    /// Text slots of the shared data map; slot 2 is the pause flag.
+    /// </summary>
+    public enum TaskDataIndex
+    {
+        eFirstName,
+        eLastName
+    };
+
+    /// <summary>
+    /// Values in taskMsg.gender and taskMsg.leftFoot, and the pause flag's "on".
+    /// </summary>
+    public enum TaskDataValue
+    {
+        eMale = 0,
+        eLeftFoot = 0,
+        eTrue = 1
+    };
+}
