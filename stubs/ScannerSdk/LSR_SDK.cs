@@ -60,6 +60,7 @@ namespace EllaRia
         string _strSavePath = FolderSetting("SavePath");
         ICallBack_ScanState _callBack;
         SynchronizationContext _context;
+        Thread _callBackThread;
         Timer _scanTimer;
 
         // The folders come from the program's settings (appSettings of its .config file).
@@ -96,12 +97,14 @@ namespace EllaRia
         }
 
         /// <summary>
-        /// Registers the sink that hears the scan state. Calls come back on the thread that registered it.
+        /// Registers the sink that hears the scan state. Calls come back on the thread that registered it:
+        /// at once when made on that thread, else through its synchronization context.
         /// </summary>
         public int SetScanStateCallBack(object pCallBack)
         {
             _callBack = (ICallBack_ScanState)pCallBack;
             _context = SynchronizationContext.Current;
+            _callBackThread = Thread.CurrentThread;
             ReportState();
             return 0;
         }
@@ -112,7 +115,7 @@ namespace EllaRia
             if (callBack == null)
                 return;
             int nLeft = _nState[0], nRight = _nState[1];
-            if (_context == null)
+            if (_context == null || Thread.CurrentThread == _callBackThread)
                 callBack.Scan_State(nLeft, nRight);
             else
                 _context.Post(_ => callBack.Scan_State(nLeft, nRight), null);

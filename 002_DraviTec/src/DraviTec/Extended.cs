@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 
 namespace DraviTec.Extended
 {
@@ -70,6 +71,41 @@ namespace DraviTec.Extended
         {
             d.CoerceValue(WidthProperty);
             d.CoerceValue(MinWidthProperty);
+        }
+
+        private ColumnDefinitionExtended _columnFor;
+
+        /// <summary>
+        /// The column whose width this one follows: setting it binds this column's Width to that
+        /// column's Width.
+        /// </summary>
+        public ColumnDefinitionExtended ColumnFor
+        {
+            get { return _columnFor; }
+            set
+            {
+                _columnFor = value;
+                SetBinding(WidthProperty, new Binding("Width") { Source = value });
+            }
+        }
+
+        /// <summary>
+        /// The panel laid in this column of its grid (the first child Panel whose Grid.Column is
+        /// this column), or null when the column holds none.
+        /// </summary>
+        public Panel InnerColumn
+        {
+            get
+            {
+                Grid grid = Parent as Grid;
+                if (grid == null)
+                    return null;
+                int index = grid.ColumnDefinitions.IndexOf(this);
+                foreach (UIElement child in grid.Children)
+                    if (child is Panel && Grid.GetColumn(child) == index)
+                        return (Panel)child;
+                return null;
+            }
         }
 
         private static object CoerceWidth(DependencyObject d, object baseValue)

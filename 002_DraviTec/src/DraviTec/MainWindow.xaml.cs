@@ -21,6 +21,9 @@ namespace DraviTec
 
         private void BtnScan_Click(object sender, RoutedEventArgs e)
         {
+            ScanWnd scanWnd = new ScanWnd();
+            scanWnd.Owner = this;
+            scanWnd.ShowDialog();
         }
 
         private void BtnConvert_Click(object sender, RoutedEventArgs e)

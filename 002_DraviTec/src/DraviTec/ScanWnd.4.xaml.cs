@@ -234,6 +234,8 @@ namespace DraviTec
 
         private void MyTab_SelectionChanged(object sender, Intersoft.Client.Framework.SelectionChangedEventArgs e)
         {
+            m_nSelectIndex = MyTab.SelectedIndex;
+            IsLastStep();
             if (MyTab.SelectedIndex == 0)
             { AllBtnEnable.DUO_BTN_VISIBLE = true; }
             else

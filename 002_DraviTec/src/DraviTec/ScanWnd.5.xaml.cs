@@ -2463,6 +2463,78 @@ namespace DraviTec {
             #line default
             #line hidden
             return;
+            case 365:
+            this.tabgroup = ((System.Windows.Controls.TabControl)(target));
+            return;
+            case 366:
+            this.tabanalyze = ((System.Windows.Controls.TabItem)(target));
+            return;
+            case 367:
+            this.tabRxForm = ((System.Windows.Controls.TabItem)(target));
+            return;
+            case 368:
+            this.tabPrefab = ((System.Windows.Controls.TabItem)(target));
+            return;
+            case 369:
+            this.L3Dview = ((System.Windows.Controls.Grid)(target));
+            return;
+            case 370:
+            this.m33dview = ((Viewer3D.View3D)(target));
+            return;
+            case 371:
+            this.m_33dview_L = ((Viewer3D.ModelView)(target));
+            return;
+            case 372:
+            this.m_eroi0 = ((System.Windows.Controls.Canvas)(target));
+            return;
+            case 373:
+            this.m_eroi1 = ((System.Windows.Controls.Canvas)(target));
+            return;
+            case 374:
+            this.m_eroi2 = ((System.Windows.Controls.Canvas)(target));
+            return;
+            case 375:
+            this.m_eroi3 = ((System.Windows.Controls.Canvas)(target));
+            return;
+            case 376:
+            this.m_xyz = ((System.Windows.Controls.Canvas)(target));
+            return;
+            case 377:
+            this.m_length_OI = ((System.Windows.Controls.Canvas)(target));
+            return;
+            case 378:
+            this.m_width_line = ((System.Windows.Shapes.Line)(target));
+            return;
+            case 379:
+            this.m_JOI = ((System.Windows.Controls.Canvas)(target));
+            return;
+            case 380:
+            this.m_BOI = ((System.Windows.Controls.Canvas)(target));
+            return;
+            case 381:
+            this.m_ball_line = ((System.Windows.Shapes.Line)(target));
+            return;
+            case 382:
+            this.m_arch_line = ((System.Windows.Shapes.Line)(target));
+            return;
+            case 383:
+            this.m_ankle_line = ((System.Windows.Shapes.Line)(target));
+            return;
+            case 384:
+            this.m3dview = ((System.Windows.Controls.Border)(target));
+            return;
+            case 385:
+            this.datagirth_L = ((Viewer3D.DataGridView)(target));
+            return;
+            case 386:
+            this.datawidth_L = ((Viewer3D.DataGridView)(target));
+            return;
+            case 387:
+            this.dataheight_L = ((Viewer3D.DataGridView)(target));
+            return;
+            case 388:
+            this.dataangle_L = ((Viewer3D.DataGridView)(target));
+            return;
             }
             this._contentLoaded = true;
         }

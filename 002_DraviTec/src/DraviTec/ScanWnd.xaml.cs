@@ -489,6 +489,30 @@ namespace DraviTec
         internal Intersoft.Client.UI.Controls.UXScrollViewer scrollView;
         internal Intersoft.Client.UI.Controls.UXItemsControl gvShoeList;
         internal System.Windows.Controls.WebBrowser RxFormTabItem;
+        internal System.Windows.Controls.TabControl tabgroup;
+        internal System.Windows.Controls.TabItem tabanalyze;
+        internal System.Windows.Controls.TabItem tabRxForm;
+        internal System.Windows.Controls.TabItem tabPrefab;
+        internal System.Windows.Controls.Grid L3Dview;
+        internal Viewer3D.View3D m33dview;
+        internal Viewer3D.ModelView m_33dview_L;
+        internal System.Windows.Controls.Canvas m_eroi0;
+        internal System.Windows.Controls.Canvas m_eroi1;
+        internal System.Windows.Controls.Canvas m_eroi2;
+        internal System.Windows.Controls.Canvas m_eroi3;
+        internal System.Windows.Controls.Canvas m_xyz;
+        internal System.Windows.Controls.Canvas m_length_OI;
+        internal System.Windows.Shapes.Line m_width_line;
+        internal System.Windows.Controls.Canvas m_JOI;
+        internal System.Windows.Controls.Canvas m_BOI;
+        internal System.Windows.Shapes.Line m_ball_line;
+        internal System.Windows.Shapes.Line m_arch_line;
+        internal System.Windows.Shapes.Line m_ankle_line;
+        internal System.Windows.Controls.Border m3dview;
+        internal Viewer3D.DataGridView datagirth_L;
+        internal Viewer3D.DataGridView datawidth_L;
+        internal Viewer3D.DataGridView dataheight_L;
+        internal Viewer3D.DataGridView dataangle_L;
         /// <summary>
         /// Guard used by the generated InitializeComponent, so the XAML is loaded only once for
         /// this window.

@@ -396,7 +396,10 @@ namespace DraviTec
             // answered.
             if (ret == 18)
             {
+                myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_EXIT_RESPONSE;
+                WriteSharedMemory(myTask);
                 Close();
+                return;
             }
 
 

@@ -99,16 +99,15 @@ namespace DraviTec
         }
 
         /// <summary>
-        /// The status light is always set to red here, because _bCanFTP is assigned false just
-        /// before it is tested. That branch also clears the QR option and pushes 0 for eQR_Select
-        /// to the SDK.
+        /// Tests the FTP server of the site settings on the calling thread, then shows the result.
+        /// The status light turns red when the server can't be reached; that branch also clears
+        /// the QR option and pushes 0 for eQR_Select to the SDK.
         /// </summary>
         private void FtpConnectProcess()
         {
+            _bCanFTP = CanConnectFtp();
             this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(delegate ()
             {
-                _bCanFTP = false;
-
                 if (!_bCanFTP)
                 {
                     FtpLight.Source = new BitmapImage(new Uri("/DraviTec;component/image/redlight.png", UriKind.Relative));
@@ -765,7 +764,7 @@ namespace DraviTec
                 // Waits while shared data slot 2 reads eTrue. The await yields between checks, so
                 // the UI thread keeps running during the wait; the PAUSE acknowledgement is
                 // written only after the slot changes.
-                while (ReadSharedMemory_Scan(2) == (int)TaskDataValue.eTrue)
+                while (ReadSharedMemory_Scan(2) == ((int)TaskDataValue.eTrue).ToString())
                 {
                     await Task.Delay(200);
                 }

@@ -8,9 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Interop;
 using System.Windows.Threading;
-using XPOD_ROCKET_LIBRARY;
 using XPOD_ROCKET_LIBRARY.S3D;
-using ZXing;
 namespace DraviTec
 {
 	/// <summary>
@@ -18,6 +16,15 @@ namespace DraviTec
 	/// </summary>
 	public partial class ScanWnd : Window
 	{
+		/// <summary>
+		/// The second generation's left-view state: isScan enables the view steps of the left
+		/// scan and back buttons, isLeftgrid tells whether the landmark grid is shown, m_threedsel
+		/// is the view step (0-5) and os the row of each measurement grid selected for view.
+		/// </summary>
+		bool isScan;
+		bool isLeftgrid;
+		int m_threedsel;
+		Viewer3D.SelectViews os = new Viewer3D.SelectViews();
 		/// <summary>
 		/// The five workflow tab names are rebuilt on every call. Only the tab whose name equals
 		/// tt.Name is enabled and opaque. The others are disabled and made fully transparent
@@ -55,17 +62,29 @@ namespace DraviTec
 			MyTab.SelectedIndex -= 1;
 		}
 
+		/// <summary>
+		/// Saves at the last step, else goes on to the next one.
+		/// </summary>
 		void BtnForward_Click(object sender, RoutedEventArgs e)
 		{
+			if (IsLastStep())
+			{
+				SaveScanResult();
+				return;
+			}
+			_bFileSaved = false;
 			MyTab.SelectedIndex += 1;
 		}
 		/// <summary>
+		/// Starts the left scan through the SDK, as BtnSanRight_Click does. The rest runs only while
+		/// isScan is set.
 		/// Every overlay shape is first taken off the left 3D view's layout root, each removal
 		/// guarded by Contains. After that the preset for m_threedsel is applied. The left view has
 		/// six steps (0-5), the right only four.
 		/// </summary>
 		void BtnSanLeft_Click(object sender, RoutedEventArgs e)
 		{
+			App.mylsrSdk.StartScan();
 			if (isScan == true)
 			{
 				if (m33dview.LayoutRoot.Children.Contains(m_eroi0) == true)
@@ -161,6 +180,8 @@ namespace DraviTec
 			}
 		}
 		/// <summary>
+		/// Goes back through the SDK, as BtnBackRight_Click does. The rest runs only while isScan is
+		/// set.
 		/// Steps the left view back one preset, from 5 down to 0. Going from step 1 to 0 while the
 		/// landmark grid is not shown moves m33dview back into L3Dview. That path removes the
 		/// measurement lines, shows the four eroi shapes again, points the left-foot column at the
@@ -168,6 +189,7 @@ namespace DraviTec
 		/// </summary>
 		void BtnBackLeft_Click(object sender, RoutedEventArgs e)
 		{
+			App.mylsrSdk.BackScan();
 			if (isScan == true)
 			{
 				switch (m_threedsel)

@@ -8,7 +8,6 @@ using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Threading;
 using XPOD_ROCKET_LIBRARY;
-using ZXing;
 namespace DraviTec
 {
 	/// <summary>

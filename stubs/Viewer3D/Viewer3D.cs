@@ -1,0 +1,110 @@
+// Stand-in for the managed 3D viewer of the second generation, written from the calls in
+// ScanWnd.5.xaml.cs: the view control with its layout root, the model view with its view presets,
+// the measurement data grids and the rows selected for view. It draws no 3D model.
+using System.Windows.Controls;
+
+namespace Viewer3D
+{
+    /// <summary>
+    /// The view control; its content is the Grid LayoutRoot that holds the model view and the
+    /// overlay shapes.
+    /// </summary>
+    public class View3D : UserControl
+    {
+        public View3D()
+        {
+            Content = new Grid();
+        }
+
+        public Grid LayoutRoot
+        {
+            get { return Content as Grid; }
+        }
+    }
+
+    /// <summary>
+    /// The 3D model view of one foot. ChangeProperty sets its seven view properties, a null
+    /// leaving that one as it was; SelectTwo to SelectFive mark view steps 2 to 5.
+    /// </summary>
+    public class ModelView : Control
+    {
+        private readonly double?[] _properties = new double?[7];
+        private readonly bool[] _selected = new bool[6];
+
+        public void ChangeProperty(double? p1, double? p2, double? p3, double? p4, double? p5, double? p6, double? p7)
+        {
+            double?[] values = { p1, p2, p3, p4, p5, p6, p7 };
+            for (int i = 0; i < values.Length; i++)
+                if (values[i].HasValue)
+                    _properties[i] = values[i];
+        }
+
+        public void SelectTwo(bool selected) { _selected[2] = selected; }
+        public void SelectThree(bool selected) { _selected[3] = selected; }
+        public void SelectFour(bool selected) { _selected[4] = selected; }
+        public void SelectFive(bool selected) { _selected[5] = selected; }
+    }
+
+    /// <summary>
+    /// A measurement data grid; Row[i].Selected selects or deselects its i-th item.
+    /// </summary>
+    public class DataGridView : DataGrid
+    {
+        public DataGridView()
+        {
+            Row = new RowCollection(this);
+        }
+
+        public RowCollection Row { get; private set; }
+    }
+
+    public class RowCollection
+    {
+        private readonly DataGrid _grid;
+
+        public RowCollection(DataGrid grid)
+        {
+            _grid = grid;
+        }
+
+        public GridRow this[int index]
+        {
+            get { return new GridRow(_grid, _grid.Items[index]); }
+        }
+    }
+
+    public class GridRow
+    {
+        private readonly DataGrid _grid;
+        private readonly object _item;
+
+        public GridRow(DataGrid grid, object item)
+        {
+            _grid = grid;
+            _item = item;
+        }
+
+        public bool Selected
+        {
+            get { return _grid.SelectedItems.Contains(_item); }
+            set
+            {
+                if (!value)
+                    _grid.SelectedItems.Remove(_item);
+                else if (!Selected)
+                    _grid.SelectedItems.Add(_item);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The row of each measurement grid that is selected for view.
+    /// </summary>
+    public class SelectViews
+    {
+        public int Girth_Select_View;
+        public int Width_Select_View;
+        public int Height_Select_View;
+        public int Angle_Select_View;
+    }
+}
