@@ -8,17 +8,14 @@ namespace XPOD_ROCKET_LIBRARY
 {
     /// <summary>
     /// The channel that tells the on-screen keyboard helper whether a data-entry field has the
-    /// focus. It keeps the last state told for each channel name.
+    /// focus. No helper runs here, so nothing listens.
     /// </summary>
     public class InputEventChannelForever
     {
         public enum DataEntryState { Inactive, BetweenFields, Active }
 
-        private readonly Dictionary<string, DataEntryState> _states = new Dictionary<string, DataEntryState>();
-
         public void SetState(DataEntryState state, string channel)
         {
-            _states[channel] = state;
         }
     }
 

@@ -23,26 +23,19 @@ namespace Viewer3D
     }
 
     /// <summary>
-    /// The 3D model view of one foot. ChangeProperty sets its seven view properties, a null
-    /// leaving that one as it was; SelectTwo to SelectFive mark view steps 2 to 5.
+    /// The 3D model view of one foot: ChangeProperty sets its seven view properties and SelectTwo to
+    /// SelectFive pick view steps 2 to 5. Nothing is drawn, so the calls change nothing visible.
     /// </summary>
     public class ModelView : Control
     {
-        private readonly double?[] _properties = new double?[7];
-        private readonly bool[] _selected = new bool[6];
-
         public void ChangeProperty(double? p1, double? p2, double? p3, double? p4, double? p5, double? p6, double? p7)
         {
-            double?[] values = { p1, p2, p3, p4, p5, p6, p7 };
-            for (int i = 0; i < values.Length; i++)
-                if (values[i].HasValue)
-                    _properties[i] = values[i];
         }
 
-        public void SelectTwo(bool selected) { _selected[2] = selected; }
-        public void SelectThree(bool selected) { _selected[3] = selected; }
-        public void SelectFour(bool selected) { _selected[4] = selected; }
-        public void SelectFive(bool selected) { _selected[5] = selected; }
+        public void SelectTwo(bool selected) { }
+        public void SelectThree(bool selected) { }
+        public void SelectFour(bool selected) { }
+        public void SelectFive(bool selected) { }
     }
 
     /// <summary>
