@@ -278,20 +278,16 @@ namespace DraviTec
         /// </summary>
         private void DoOpenDevice()
         {
-            App.mylsrSdk.OpenDevice(2);
-            while (scanstateSink._nStateLeft == 1 || scanstateSink._nStateRight == 1)
-            {
-                Thread.Sleep(200);
-            }
+            DoOpenDevice(2);
         }
 
         /// <summary>
-        /// Opens the device for one foot (0 left, 1 right) and waits while it is scanned.
+        /// Opens the device for one foot (0 left, 1 right) or both (2) and waits while it is scanned.
         /// </summary>
         private void DoOpenDevice(int nFoot)
         {
             App.mylsrSdk.OpenDevice(nFoot);
-            while ((nFoot == 0 ? scanstateSink._nStateLeft : scanstateSink._nStateRight) == 1)
+            while ((nFoot != 1 && scanstateSink._nStateLeft == 1) || (nFoot != 0 && scanstateSink._nStateRight == 1))
             {
                 Thread.Sleep(200);
             }
