@@ -9,6 +9,9 @@ using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using Pig = UglyToad.PdfPig;
 using W = DocumentFormat.OpenXml.Wordprocessing;
 
+// libgdiplus under Mono is not thread-safe, and each class draws: the classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WordTemplate.Tests
 {
     public class GenerateWordTemplateTests
@@ -76,7 +79,6 @@ namespace WordTemplate.Tests
 
     // GeneratePdfTemplate writes Result.pdf and the colour caches beside the program, so these
     // tests run one after another and read Result.pdf before the next call.
-    [Collection("Result.pdf")]
     public class GeneratePdfTemplateTests
     {
         private static Pig.PdfDocument Generate(string template, string[] texts, string[] photos, bool firstPage = false)
