@@ -359,6 +359,7 @@ namespace EllaRia
             {
                 if (nFormat == (int)CONVERT_FORMAT.CONVERT_FORMAT_ZIP_EB)
                 {
+                    File.Delete(strDstFile);
                     using (ZipArchive zip = ZipFile.Open(strDstFile, ZipArchiveMode.Create))
                         zip.CreateEntryFromFile(strSrcFile, Path.GetFileName(strSrcFile));
                 }
