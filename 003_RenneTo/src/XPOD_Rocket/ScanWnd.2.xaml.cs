@@ -99,15 +99,19 @@ namespace DraviTec
         }
 
         /// <summary>
-        /// Tests the FTP server of the site settings on the calling thread, then shows the result.
-        /// The status light turns red when the server can't be reached; that branch also clears
-        /// the QR option and pushes 0 for eQR_Select to the SDK.
+        /// Tests the internet connection and the FTP server of the site settings on the calling
+        /// thread, then shows both results. The FTP light turns red when the server can't be
+        /// reached; that branch also clears the QR option and pushes 0 for eQR_Select to the SDK.
         /// </summary>
         private void FtpConnectProcess()
         {
+            int nFlag = 0;
+            bool bInternet = InternetGetConnectedState(ref nFlag, 0);
             _bCanFTP = CanConnectFtp();
             this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(delegate ()
             {
+                InternetLight.Source = new BitmapImage(new Uri(bInternet ? "/DraviTec;component/image/greenlight.png" : "/DraviTec;component/image/redlight.png", UriKind.Relative));
+
                 if (!_bCanFTP)
                 {
                     FtpLight.Source = new BitmapImage(new Uri("/DraviTec;component/image/redlight.png", UriKind.Relative));
