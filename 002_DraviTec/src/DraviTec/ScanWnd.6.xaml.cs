@@ -302,11 +302,12 @@ namespace DraviTec
         }
 
         /// <summary>
-        /// After the second forward button: waits until the result is saved.
+        /// After the second forward button, which saves or only moves to the next step: waits, as
+        /// after the first, until no foot is being scanned.
         /// </summary>
         private void Run_Analyze2DWait()
         {
-            WaitUntilFileSaved();
+            WaitUntilHeelEnabled2();
         }
 
         /// <summary>
