@@ -10,6 +10,7 @@ using Intersoft.Client.UI.Data;
 using System.IO;
 using System.Threading;
 using System.Windows.Threading;
+using System.Security.Cryptography;
 
 namespace DraviTec
 {
@@ -252,8 +253,9 @@ namespace DraviTec
                 fs = new FileStream(filePath, FileMode.Open);
                 BinaryReader b = new BinaryReader(fs);
                 // ReadString expects the length-prefixed string written by BinaryWriter in
-                // Convert_Click, so the two must keep the same format.
-                this.psword.Text = b.ReadString();//写入
+                // Convert_Click, so the two must keep the same format: the password protected for
+                // the current user, in Base64.
+                this.psword.Text = Encoding.UTF8.GetString(ProtectedData.Unprotect(System.Convert.FromBase64String(b.ReadString()), null, DataProtectionScope.CurrentUser));//写入
                 fs.Close();
                 fs = null;
             }catch
@@ -344,10 +346,10 @@ namespace DraviTec
             string _ApplicationDir = AppDomain.CurrentDomain.BaseDirectory; //得到可执行程序所在目录  
             string filePath = _ApplicationDir + "pwxyz.xyz";
             // FileMode.Create overwrites the previous password each time a conversion starts, so
-            // the next window opens with the latest entry.
+            // the next window opens with the latest entry. Only the current user can read it back.
             FileStream fs = new FileStream(filePath, FileMode.Create);
             BinaryWriter bf = new BinaryWriter(fs);
-            bf.Write(this.psword.Text);
+            bf.Write(System.Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.psword.Text), null, DataProtectionScope.CurrentUser)));
             bf.Flush();
             fs.Close();
 
@@ -356,18 +358,20 @@ namespace DraviTec
         private void ConvertProcess()
         {
             // Runs on a background thread while the UI thread can still change
-            // ConvertFile_Collection; clearing or adding files during the loop makes the
-            // enumerator throw.
+            // ConvertFile_Collection, so the loop goes over a copy taken on the UI thread.
             string strPassword = null;
             string strDstFolder = null;
+            ConvertFile[] files = null;
             this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() =>
             {
+                files = new ConvertFile[ConvertFile_Collection.Count];
+                ConvertFile_Collection.CopyTo(files, 0);
                 strPassword = this.psword.Text;
                 strDstFolder = this.SavePath.Text;
             }));
             int nFormat = 0;
             mylsrSdk.GetSetting(0, 9, out nFormat);
-            foreach ( ConvertFile oneFile in ConvertFile_Collection )
+            foreach ( ConvertFile oneFile in files )
             {
                 oneFile.IsConverting = true;
                 // Invoke blocks until the UI thread runs the action, so each file is handled one

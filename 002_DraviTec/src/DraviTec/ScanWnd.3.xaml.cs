@@ -195,7 +195,7 @@ namespace DraviTec
             {
                 bVissible = Foot_Collection_L[i].ItemRightSee;
                 iVissible = bVissible ? 1 : 0;
-                App.mylsrSdk.SetMeasurementVisible(count + i - 10, iVissible, 1, i == 12 ? 1 : 0);
+                App.mylsrSdk.SetMeasurementVisible(count + i - 10, iVissible, 1, 0);
             }
             count += 3;
 

@@ -1511,7 +1511,7 @@ namespace DraviTec {
             #line hidden
             
             #line 641 "..\..\ScanWnd.xaml"
-            ((System.Windows.UIElement)(target)).LostFocus += new System.Windows.RoutedEventHandler(this.UXTextBox_IconLostFocus);
+            ((System.Windows.UIElement)(target)).LostFocus += new System.Windows.RoutedEventHandler(this.UXTextBox_PlantarLostFocus);
             
             #line default
             #line hidden
