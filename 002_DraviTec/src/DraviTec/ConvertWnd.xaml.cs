@@ -250,7 +250,7 @@ namespace DraviTec
             {
                 string _ApplicationDir = AppDomain.CurrentDomain.BaseDirectory; //得到可执行程序所在目录  
                 string filePath = _ApplicationDir + "pwxyz.xyz";
-                fs = new FileStream(filePath, FileMode.Open);
+                fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                 BinaryReader b = new BinaryReader(fs);
                 // ReadString expects the length-prefixed string written by BinaryWriter in
                 // Convert_Click, so the two must keep the same format: the password protected for

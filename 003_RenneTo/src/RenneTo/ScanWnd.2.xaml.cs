@@ -32,6 +32,7 @@ namespace DraviTec
                 // The mutex is named, so the master process shares it. With initiallyOwned true,
                 // this thread owns it at once only when the call created it; otherwise it must
                 // wait for it below.
+                App.mutexMMF?.Dispose();
                 App.mutexMMF = new Mutex(true, "ELDELIN_Master_MMF_Mutex", out bCreateNew_MMF);
                 if (!bCreateNew_MMF)
                 {
@@ -46,11 +47,10 @@ namespace DraviTec
 
                 try
                 {
+                    // Create a random access view
                     using (var mmf = MemoryMappedFile.OpenExisting("ELDELIN_Master_MemoryMappedFile"))
+                    using (MemoryMappedViewAccessor accessor = mmf.CreateViewAccessor(0, lCapacity))
                     {
-                        // Create a random access view
-                        MemoryMappedViewAccessor accessor = mmf.CreateViewAccessor(0, lCapacity);
-
                         int nCount = 0;
                         // Each slot is 255 bytes wide, with a 4-byte length at offset 100 + 255 ×
                         // index. For index 2 the length is read at 610 and the text starts at 614.

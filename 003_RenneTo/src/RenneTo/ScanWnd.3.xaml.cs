@@ -426,7 +426,6 @@ namespace DraviTec
                         if (_nIndex == 0)
                         {
                             string text2 = text.Substring(0, text.IndexOf(' '));
-                            hScanWnd.AllBtnEnable.StringArchHeightLeft = text2;
                             // The displayed string and the scaled number come from the same text.
                             // The number feeds ArchHeightLeft/Right, and the string feeds the gap
                             // text.
@@ -447,13 +446,13 @@ namespace DraviTec
                                 num *= 76.19999999999999;
                                 hScanWnd._nMM = false;
                             }
+                            hScanWnd.AllBtnEnable.StringArchHeightLeft = text2;
                             ArchHeight_Collection[1].ItemLeft = text2;
                             hScanWnd.AllBtnEnable.ArchHeightLeft = num;
                         }
                         else
                         {
                             string text3 = text.Substring(0, text.IndexOf(' '));
-                            hScanWnd.AllBtnEnable.StringArchHeightRight = text3;
                             double num2 = double.Parse(text3, NumberStyles.Any, cultureInfo);
                             if (text.Contains("mm"))
                             {
@@ -465,6 +464,7 @@ namespace DraviTec
                                 num2 *= 76.19999999999999;
                                 hScanWnd._nMM = false;
                             }
+                            hScanWnd.AllBtnEnable.StringArchHeightRight = text3;
                             ArchHeight_Collection[1].ItemRight = text3;
                             hScanWnd.AllBtnEnable.ArchHeightRight = num2;
                         }

@@ -308,8 +308,9 @@ namespace DraviTec
             myTask.leftFoot = 0;
             myTask.gender = 0;
             ret = ReadSharedMemory(myTask, out myTask.gender, out myTask.leftFoot);
-            // The settings command applies the same setup steps as the start task but without
-            // opening the device, and answers 22 when they have run.
+            // The select-foot command (SELECTFOOT_REQUEST) applies the start task's setup steps up
+            // to the back step, without scanning or opening the device, and answers 22 when they
+            // have run.
             if (ret == 21)
             {
                 DoResetTask();

@@ -737,7 +737,7 @@ namespace DraviTec
                 message.taskID = (int)TaskIndex.eTASK_ENABLE;
                 message.taskStatus = (int)TaskStatus.eTASK_STATUS_READY;
                 message.leftFoot = 0;
-                message.gender = 0;
+                message.gender = gender;
 
                 DoEnableTask(message);
 
@@ -821,6 +821,7 @@ namespace DraviTec
             // thread already owns the named mutex. When another process or an earlier call created
             // it, ownership has to be taken with WaitOne, so every path ends holding the mutex
             // before the ReleaseMutex below.
+            App.mutexMMF?.Dispose();
             App.mutexMMF = new Mutex(true, "XPOD_Master_MMF_Mutex", out createdNew);
 
             if (!createdNew)
@@ -833,10 +834,12 @@ namespace DraviTec
             Int64 maxbyteCnt = 0x0100000;
             using (MemoryMappedFile file = MemoryMappedFile.CreateOrOpen("XPOD_Master_MemoryMappedFile", maxbyteCnt, MemoryMappedFileAccess.ReadWrite))
             {
-                MemoryMappedViewAccessor accessor = file.CreateViewAccessor(0, maxbyteCnt);
-                // The message struct always goes at offset 0, so each write replaces the previous
-                // task message. The companion application reads the same layout from offset 0.
-                accessor.Write(0, ref message);
+                using (MemoryMappedViewAccessor accessor = file.CreateViewAccessor(0, maxbyteCnt))
+                {
+                    // The message struct always goes at offset 0, so each write replaces the previous
+                    // task message. The companion application reads the same layout from offset 0.
+                    accessor.Write(0, ref message);
+                }
             }
 
             App.mutexMMF.ReleaseMutex();
@@ -857,6 +860,7 @@ namespace DraviTec
             bool createdNew = false;
             // This uses the same own-or-wait pattern as WriteSharedMemory, so the mutex is held on
             // both the success path and the catch path that release it.
+            App.mutexMMF?.Dispose();
             App.mutexMMF = new Mutex(true, "XPOD_Master_MMF_Mutex", out createdNew);
             if (!createdNew)
             {
@@ -872,8 +876,10 @@ namespace DraviTec
                 // status rather than an error.
                 using(MemoryMappedFile file = MemoryMappedFile.OpenExisting("XPOD_Master_MemoryMappedFile"))
                 {
-                    var accessor = file.CreateViewAccessor(0, maxbyteCnt);
-                    accessor.Read(0, out rcvMsg);
+                    using (var accessor = file.CreateViewAccessor(0, maxbyteCnt))
+                    {
+                        accessor.Read(0, out rcvMsg);
+                    }
                 }
 
                 // The mutex is released before the taskID comparison, so only the raw read happens

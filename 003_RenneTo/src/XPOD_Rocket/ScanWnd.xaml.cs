@@ -59,6 +59,7 @@ namespace DraviTec
             // The handle returned here belongs to this method and has to reach DeleteObject below,
             // even though nothing else uses it.
             var hBitmap = bitmap.GetHbitmap();
+            bitmap.Dispose();
             // CreateBitmapSourceFromHBitmap copies the pixels, which is what allows the handle to
             // be deleted before the returned image is ever drawn.
             var source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero,
@@ -517,7 +518,7 @@ namespace DraviTec
                 // FileMode.Open throws when QR_FTP.dat does not exist. That, a rejected type or a
                 // damaged stream all land in the empty catch. The server fields then keep their
                 // XAML values and _siteInfo is left as it was.
-                fFS = new FileStream(FTPpath, FileMode.Open);
+                fFS = new FileStream(FTPpath, FileMode.Open, FileAccess.Read);
 
                 BinaryFormatter b = new BinaryFormatter();
                 b.Binder = new SiteInfoBinder();
