@@ -88,6 +88,8 @@ namespace WordTemplate
             doc.MailMerge.MergeImageField += new Spire.Doc.Reporting.MergeImageFieldEventHandler(MailMerge_MergeImageField);
             // 合并域和域值
             doc.MailMerge.Execute(fieldNames, fieldValues);
+            mergedImages.ForEach(image => image.Dispose());
+            mergedImages.Clear();
             // Only pictures inside table cells are set behind text and aligned; pictures outside
             // tables keep their own layout.
             foreach (Section section in doc.Sections)
@@ -122,11 +124,19 @@ namespace WordTemplate
 
             Spire.Doc.ToPdfParameterList param = new Spire.Doc.ToPdfParameterList();
             param.IsEmbeddedAllFonts = true;
-            doc.SaveToFile(strTemplatePath);
+            if (strTemplatePath.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
+            {
+                doc.SaveToFile(strTemplatePath, param);
+            }
+            else
+            {
+                doc.SaveToFile(strTemplatePath);
+            }
 
             return strTemplatePath;
         }
 
+        private List<Image> mergedImages = new List<Image>();
         private void MailMerge_MergeImageField(object sender, Spire.Doc.Reporting.MergeImageFieldEventArgs field)
         {
             string imgPath = field.ImageFileName;
@@ -135,6 +145,7 @@ namespace WordTemplate
                 // The merged picture takes the size of its table cell, so the photo is stretched
                 // to fill the cell.
                 field.Image = Image.FromFile(imgPath);
+                mergedImages.Add(field.Image);
 
                 TableCell cell = field.CurrentMergeField.OwnerParagraph.Owner as TableCell;
                 if (cell != null)
@@ -328,6 +339,7 @@ namespace WordTemplate
                             xmlWriter.WriteEndElement();
                         }
                     }
+                    bmp.Dispose();
                 }
                 xmlWriter.WriteEndElement();
                 xmlWriter.Flush();
@@ -486,13 +498,14 @@ namespace WordTemplate
                         formats.Add(BarcodeFormat.CODE_39);
                         barcodeReader.Options.PossibleFormats = formats;
                         Result barcodeResult = barcodeReader.Decode(bmp_zu);
+                        bmp_zu.Dispose();
+                        bmpCutImage.Dispose();
                         if (barcodeResult != null)
                         {
-                            // The barcode text must be a plain integer; any other CODE_39 content
-                            // throws here and stops the whole run. A negative value passes the
-                            // bound check below and fails when the image path is looked up.
-                            int dstImageIndex = Int32.Parse(barcodeResult.Text);
-                            if (dstImageIndex < aWordImage.Length)
+                            // Only a barcode that holds the index of a given photo swaps the image;
+                            // any other CODE_39 content leaves it as it is.
+                            int dstImageIndex;
+                            if (Int32.TryParse(barcodeResult.Text, out dstImageIndex) && dstImageIndex >= 0 && dstImageIndex < aWordImage.Length)
                             {
                                 ReplacePdfImage replaceImage = new ReplacePdfImage();
                                 replaceImage.PageIndex = pageIndex;
@@ -502,6 +515,7 @@ namespace WordTemplate
                             }
                         }
                     }
+                    bmp.Dispose();
                 }
             }
             //替换图片
@@ -519,22 +533,28 @@ namespace WordTemplate
             CultureInfo currentUICulture = Thread.CurrentThread.CurrentUICulture;
             CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
             // Saving runs under the invariant culture so numbers in the output are written with
-            // '.' separators; the caller's culture is put back afterwards, though an exception
-            // during saving leaves it changed.
+            // '.' separators; the caller's culture is put back afterwards, also when saving fails.
             Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-            if (bFirstPage)
+            try
             {
-                // With bFirstPage only page 0 is saved, matching the loops above that skip every
-                // later page.
-                doc.SaveToFile(strResultPdf, 0, 0, Spire.Pdf.FileFormat.PDF);
+                if (bFirstPage)
+                {
+                    // With bFirstPage only page 0 is saved, matching the loops above that skip every
+                    // later page.
+                    doc.SaveToFile(strResultPdf, 0, 0, Spire.Pdf.FileFormat.PDF);
+                }
+                else
+                {
+                    doc.SaveToFile(strResultPdf);
+                }
             }
-            else
+            finally
             {
-                doc.SaveToFile(strResultPdf);
+                Thread.CurrentThread.CurrentUICulture = currentUICulture;
+                Thread.CurrentThread.CurrentCulture = currentCulture;
+                doc.Close();
             }
-            Thread.CurrentThread.CurrentUICulture = currentUICulture;
-            Thread.CurrentThread.CurrentCulture = currentCulture;
         }
         public static Bitmap cutImage(Image SrcImage, int nX, int nY, int cutWidth, int cutHeight)//提取图像
         {
@@ -577,6 +597,8 @@ namespace WordTemplate
             doc.LoadFromFile(path);
             System.Drawing.Image image = doc.SaveAsImage(index);
             Bitmap imageBitmap = new Bitmap(image);
+            image.Dispose();
+            doc.Close();
             return imageBitmap;
         }
         private static Color GetColor(PdfTextFind find, Bitmap bitmap)
@@ -613,11 +635,13 @@ namespace WordTemplate
                     string strPdfRenderImagePath = strPdfRenderPath;
                     // A path without ".jpg" is left as is, so every page writes to the same file.
                     strPdfRenderImagePath = strPdfRenderImagePath.Replace(".jpg", (index + 1).ToString() + ".jpg");
-                    bmp.Save(strPdfRenderImagePath);
+                    bmp.Save(strPdfRenderImagePath, ImageFormat.Jpeg);
+                    bmp.Dispose();
                 });
                 parallelResult[index] = parallel;
             }
             Task.WaitAll(parallelResult);
+            doc.Close();
             return nCount;
         }
         private static Bitmap page2Jpg(string path, int index, int dpi)
@@ -626,6 +650,8 @@ namespace WordTemplate
             doc.LoadFromFile(path);
             System.Drawing.Image image = doc.SaveAsImage(index, dpi, dpi);
             Bitmap imageBitmap = new Bitmap(image);
+            image.Dispose();
+            doc.Close();
             return imageBitmap;
         }
     }

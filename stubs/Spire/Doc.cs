@@ -140,6 +140,13 @@ namespace Spire.Doc
             }
         }
 
+        // Writes the .pdf file; soffice embeds every font that the document uses, so
+        // IsEmbeddedAllFonts asks for nothing more.
+        public void SaveToFile(string fileName, ToPdfParameterList paramList)
+        {
+            SaveToFile(fileName);
+        }
+
         private void SaveDocx(string fileName)
         {
             using (MemoryStream stream = new MemoryStream())

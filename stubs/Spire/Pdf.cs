@@ -64,6 +64,12 @@ namespace Spire.Pdf
             part.Save(fileName);
         }
 
+        public void Close()
+        {
+            Reader.Dispose();
+            Writer.Dispose();
+        }
+
         // At 150 dpi an A4 page, 595 pt wide, comes out 1240 pixels wide.
         public Image SaveAsImage(int pageIndex)
         {

@@ -143,7 +143,7 @@ namespace WordTemplate.Tests
             Generate(template, new[] { "1" }, new string[0]).Dispose();
             using (Bitmap page = RenderResult(dir, "reused"))
             {
-                Assert.Equal(Color.FromArgb(200, 0, 0), page.GetPixel(inTag.X, inTag.Y));
+                Near(Color.FromArgb(200, 0, 0), page.GetPixel(inTag.X, inTag.Y));
             }
 
             File.SetLastWriteTime(template, File.GetLastWriteTime(template).AddMinutes(1));
@@ -151,7 +151,7 @@ namespace WordTemplate.Tests
             Assert.Equal(Color.FromArgb(200, 220, 255), CachedColour(cache));
             using (Bitmap page = RenderResult(dir, "rebuilt"))
             {
-                Assert.Equal(Color.FromArgb(200, 220, 255), page.GetPixel(inTag.X, inTag.Y));
+                Near(Color.FromArgb(200, 220, 255), page.GetPixel(inTag.X, inTag.Y));
             }
         }
 
@@ -188,6 +188,12 @@ namespace WordTemplate.Tests
         {
             XElement backColor = XDocument.Load(cache).Descendants("BackColor").First();
             return Color.FromArgb((int)backColor.Attribute("R"), (int)backColor.Attribute("G"), (int)backColor.Attribute("B"));
+        }
+
+        // The pages are rendered to JPEG, which moves a colour by a few steps.
+        private static void Near(Color expected, Color actual)
+        {
+            Assert.True(Math.Abs(expected.R - actual.R) <= 8 && Math.Abs(expected.G - actual.G) <= 8 && Math.Abs(expected.B - actual.B) <= 8, expected + " != " + actual);
         }
 
         private static bool Same(Bitmap a, Bitmap b, Rectangle area)
