@@ -347,11 +347,18 @@ namespace DraviTec
             string filePath = _ApplicationDir + "pwxyz.xyz";
             // FileMode.Create overwrites the previous password each time a conversion starts, so
             // the next window opens with the latest entry. Only the current user can read it back.
-            FileStream fs = new FileStream(filePath, FileMode.Create);
-            BinaryWriter bf = new BinaryWriter(fs);
-            bf.Write(System.Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.psword.Text), null, DataProtectionScope.CurrentUser)));
-            bf.Flush();
-            fs.Close();
+            // A program folder that the user may not write to keeps no entry.
+            try
+            {
+                FileStream fs = new FileStream(filePath, FileMode.Create);
+                BinaryWriter bf = new BinaryWriter(fs);
+                bf.Write(System.Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.psword.Text), null, DataProtectionScope.CurrentUser)));
+                bf.Flush();
+                fs.Close();
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
 
         }
         //转换文件进程
