@@ -1,15 +1,15 @@
 #!/usr/bin/env python3
 """After a build: the ScanWnd.g.cs that the markup compiler writes for ScanWnd.xaml must give every
 connection id the field, cast type and handlers (event, delegate type, handler) that the hand-kept Connect methods
-of 002_DraviTec/src/DraviTec/ScanWnd.5.xaml.cs give it, for IComponentConnector and IStyleConnector."""
+of DraviTec/src/DraviTec/ScanWnd.Connect.cs give it, for IComponentConnector and IStyleConnector."""
 import glob, os, re, sys
 
 root = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
-kept = os.path.join(root, '002_DraviTec/src/DraviTec/ScanWnd.5.xaml.cs')
-generated = sorted(glob.glob(os.path.join(root, '002_DraviTec/obj/**/ScanWnd.g.cs'), recursive=True),
+kept = os.path.join(root, 'DraviTec/src/DraviTec/ScanWnd.Connect.cs')
+generated = sorted(glob.glob(os.path.join(root, 'DraviTec/obj/**/ScanWnd.g.cs'), recursive=True),
                    key=os.path.getmtime)
 if not generated:
-    sys.exit('check_scanwnd_ids: no ScanWnd.g.cs under 002_DraviTec/obj; build the program first')
+    sys.exit('check_scanwnd_ids: no ScanWnd.g.cs under DraviTec/obj; build the program first')
 
 FIELD = re.compile(r'this\.(\w+) = \(\(([\w.]+)\)\(target\)\);')
 EVENT = re.compile(r'\.(\w+) \+= new ([\w.<>]+)\(this\.(\w+)\);')
@@ -32,7 +32,7 @@ for iface in ('IComponentConnector', 'IStyleConnector'):
     ids |= set(gen) | set(own)
     for i in sorted(set(gen) | set(own)):
         if gen.get(i) != own.get(i):
-            diffs.append('%s id %d: ScanWnd.xaml gives %s, ScanWnd.5.xaml.cs %s' % (iface, i, gen.get(i), own.get(i)))
+            diffs.append('%s id %d: ScanWnd.xaml gives %s, ScanWnd.Connect.cs %s' % (iface, i, gen.get(i), own.get(i)))
 lost = sorted(set(range(1, 365)) - ids)
 if lost:
     diffs.append('ids with no case in any Connect: %s' % lost)

@@ -1,5 +1,5 @@
 // Stand-in for XPOD_ROCKET_LIBRARY, the second generation's shared library, written from the calls in
-// ScanWnd.5.xaml.cs and ScanWnd_scan_v2.xaml.cs: the data-entry state channel, the input surface
+// ScanWnd.Navigation.cs and ScanWnd.DataEntryState.cs: the data-entry state channel, the input surface
 // types that the focus handlers test, the study-guide and web-upload states, and the scanned models.
 using System.Collections.Generic;
 using System.Windows.Controls;

@@ -1,5 +1,5 @@
 // Stand-in for the managed 3D viewer of the second generation, written from the calls in
-// ScanWnd.5.xaml.cs: the view control with its layout root, the model view with its view presets,
+// ScanWnd.Navigation.cs: the view control with its layout root, the model view with its view presets,
 // the measurement data grids and the rows selected for view. It draws no 3D model.
 using System.Windows.Controls;
 

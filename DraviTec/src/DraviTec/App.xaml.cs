@@ -15,7 +15,7 @@ namespace DraviTec
         /// </summary>
         public static Mutex mutexMMF;
         /// <summary>
-        /// The data-entry state channel to the on-screen keyboard helper (ScanWnd_scan_v2.xaml.cs);
+        /// The data-entry state channel to the on-screen keyboard helper (ScanWnd.DataEntryState.cs);
         /// null while no helper is attached, and nothing in the program attaches one.
         /// </summary>
         public static XPOD_ROCKET_LIBRARY.InputEventChannelForever B;
