@@ -243,7 +243,7 @@ namespace WordTemplate
             //获得缓存的颜色
             string strPdfTemplateFile = Path.GetFileName(strTemplatePath.Replace(".pdf", ".lbc"));
             string strPdfTemplateColorFile = AppDomain.CurrentDomain.BaseDirectory + strPdfTemplateFile;
-            bool bIsExit = false;
+            bool bRebuildCache = false;
             // The colour cache is reused only when its FileKey equals the encrypted last-write
             // time of the template; a missing file or any edit to the PDF forces all pages to be
             // rendered and sampled again.
@@ -271,21 +271,21 @@ namespace WordTemplate
                 string strEncrypt = Encrypt(strFileTime);
                 if (strEncrypt.CompareTo(strFileKeyReaded) == 0)
                 {
-                    bIsExit = false;
+                    bRebuildCache = false;
                 }
                 else
                 {
-                    bIsExit = true;
+                    bRebuildCache = true;
                 }
             }
             else
             {
-                bIsExit = true;
+                bRebuildCache = true;
             }
-            if (bIsExit)
+            if (bRebuildCache)
             {
                 //第一步：生成每页的位图
-                Dictionary<Spire.Pdf.PdfPageBase, Bitmap> page_bmp = new Dictionary<PdfPageBase, Bitmap>();
+                Dictionary<Spire.Pdf.PdfPageBase, Bitmap> pageBitmaps = new Dictionary<PdfPageBase, Bitmap>();
                 Task[] parallelResult = new Task[doc.Pages.Count];
                 foreach (PdfPageBase page in doc.Pages)
                 {
@@ -300,9 +300,9 @@ namespace WordTemplate
                         // Tasks finish in any order, so writes to the shared dictionary go through
                         // a lock; the XML entries therefore follow completion order, not page
                         // order.
-                        lock (page_bmp)
+                        lock (pageBitmaps)
                         {
-                            page_bmp.Add(doc.Pages[index], bmp);
+                            pageBitmaps.Add(doc.Pages[index], bmp);
                         }
                     });
                     parallelResult[index] = parallel;
@@ -320,7 +320,7 @@ namespace WordTemplate
                     xmlWriter.WriteAttributeString("Key", strEncrypt);
                     xmlWriter.WriteEndElement();
                 }
-                foreach (KeyValuePair<Spire.Pdf.PdfPageBase, Bitmap> keyValuePair in page_bmp)
+                foreach (KeyValuePair<Spire.Pdf.PdfPageBase, Bitmap> keyValuePair in pageBitmaps)
                 {
                     Bitmap bmp = keyValuePair.Value;
                     PdfTextFind[] result = keyValuePair.Key.FindText("\\<a\\d+\\>", TextFindParameter.Regex).Finds;
@@ -352,11 +352,6 @@ namespace WordTemplate
             {
                 if (colorTextReader.NodeType == XmlNodeType.Element)
                 {
-                    if (colorTextReader.Name == "FileKey")
-                    {
-                        string strColor = colorTextReader.GetAttribute(0);
-
-                    }
                     if (colorTextReader.Name == "BackColor")
                     {
                         LabelColor labelColor = new LabelColor();
@@ -407,14 +402,14 @@ namespace WordTemplate
                                 // Embedded font names such as "ABCDEF+Arial-Bold" are reduced to
                                 // the part after '+', with '-' turned into a space, so a system
                                 // font of that name can be created.
-                                int nIndexNumber = find.FontName.IndexOf('+');
-                                int nIndextline = find.FontName.IndexOf('-');
+                                int nIndexPlus = find.FontName.IndexOf('+');
+                                int nIndexHyphen = find.FontName.IndexOf('-');
                                 string strFontName = "Arial";
-                                if (nIndexNumber != -1 && nIndextline != -1)
+                                if (nIndexPlus != -1 && nIndexHyphen != -1)
                                 {
                                     strFontName = find.FontName.Split('+')[1].Replace('-', ' ');
                                 }
-                                else if (nIndexNumber != -1)
+                                else if (nIndexPlus != -1)
                                 {
                                     strFontName = find.FontName.Split('+')[1];
                                 }
@@ -457,7 +452,6 @@ namespace WordTemplate
             }
             //替换所有颜色为新的图片
             List<ReplacePdfImage> replaceList = new List<ReplacePdfImage>();
-            replaceList.Clear();
             for (int pageIndex = 0; pageIndex < doc.Pages.Count; pageIndex++)
             {
                 if (bFirstPage && pageIndex > 0)
@@ -485,11 +479,10 @@ namespace WordTemplate
                         {
                             height = bmp.Height;
                         }
-                        Image imag = bmp;
                         int x = (bmp.Width - width) / 2;
                         int y = (bmp.Height - height) / 2;
-                        Bitmap bmpCutImage = cutImage(imag, x, y, width, height);
-                        Bitmap bmp_zu = ConvertToBinary(bmpCutImage, "128");
+                        Bitmap bmpCutImage = cutImage(bmp, x, y, width, height);
+                        Bitmap bmpBinary = ConvertToBinary(bmpCutImage, "128");
                         BarcodeReader barcodeReader = new BarcodeReader();
                         barcodeReader.Options.CharacterSet = "UTF-8";
                         barcodeReader.Options.TryHarder = true;
@@ -497,8 +490,8 @@ namespace WordTemplate
                         List<BarcodeFormat> formats = new List<BarcodeFormat>();
                         formats.Add(BarcodeFormat.CODE_39);
                         barcodeReader.Options.PossibleFormats = formats;
-                        Result barcodeResult = barcodeReader.Decode(bmp_zu);
-                        bmp_zu.Dispose();
+                        Result barcodeResult = barcodeReader.Decode(bmpBinary);
+                        bmpBinary.Dispose();
                         bmpCutImage.Dispose();
                         if (barcodeResult != null)
                         {
@@ -586,7 +579,7 @@ namespace WordTemplate
                 return null;
             }
         }
-        public static Bitmap ConvertToBinary(Bitmap bmp, string iss)
+        public static Bitmap ConvertToBinary(Bitmap bmp, string strThreshold)
         {
             Bitmap colorBmp = bmp.Clone(new Rectangle(0, 0, bmp.Width, bmp.Height), PixelFormat.Format24bppRgb);
             return colorBmp;

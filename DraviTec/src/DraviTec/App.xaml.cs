@@ -18,7 +18,7 @@ namespace DraviTec
         /// The data-entry state channel to the on-screen keyboard helper (ScanWnd.DataEntryState.cs);
         /// null while no helper is attached, and nothing in the program attaches one.
         /// </summary>
-        public static XPOD_ROCKET_LIBRARY.InputEventChannelForever B;
+        public static XPOD_ROCKET_LIBRARY.InputEventChannelForever DataEntryChannel;
         /// <summary>
         /// The scan's data of the second generation; com_scan.model holds the scanned models.
         /// </summary>

@@ -80,18 +80,18 @@ namespace DraviTec
                     InfoTip = MainWindow.LanguageConverter.Convert(313);
                 }
             }
-             bool _bConveting;
+             bool _bConverting;
             public bool IsConverting
             {
                 get
                 {
-                    return _bConveting;
+                    return _bConverting;
                 }
                 set
                 {
-                    if (_bConveting != value)
+                    if (_bConverting != value)
                     {
-                        _bConveting = value;
+                        _bConverting = value;
                         OnPropertyChanged("IsConverting");
                     }
                 }
@@ -183,27 +183,27 @@ namespace DraviTec
         //窗体打开时初始化窗体
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            double h = SystemParameters.WorkArea.Height;          //获取高度
-            double w = SystemParameters.WorkArea.Width;           //获取宽度
+            double dbHeight = SystemParameters.WorkArea.Height;          //获取高度
+            double dbWidth = SystemParameters.WorkArea.Width;           //获取宽度
             this.Top = 1;                                       //将窗体移到顶端
-            this.Height = h;                                   //设置窗体的高度
-            this.Left = (w - this.Width) / 2;                         //水平居中
+            this.Height = dbHeight;                                   //设置窗体的高度
+            this.Left = (dbWidth - this.Width) / 2;                         //水平居中
             MainWindow.bConvertWndOpen = true;
-            byte[] pD = new byte[1024];
-            int lenth = 0;
+            byte[] pPath = new byte[1024];
+            int nLength = 0;
             // The SDK fills the buffer as UTF-16 and reports the length in characters;
-            // Substring(0, lenth) trims the trailing zeros, so lenth must not exceed 512, the
+            // Substring(0, nLength) trims the trailing zeros, so nLength must not exceed 512, the
             // character count of the 1024-byte buffer.
-            mylsrSdk.GetConvertDstPath(out pD[0], out lenth);
-            string stemp = Encoding.Unicode.GetString(pD);
-            this.SavePath.Text = stemp.Substring(0,lenth);
+            mylsrSdk.GetConvertDstPath(out pPath[0], out nLength);
+            string strPath = Encoding.Unicode.GetString(pPath);
+            this.SavePath.Text = strPath.Substring(0,nLength);
 
-            int nSettingData = 9;
-            int nRate = 0;
+            int nFormatSetting = 9;
+            int nFormat = 0;
             // Setting 9 holds the export format; values 0 to 4 map to the five radio buttons in
             // order, and any other value leaves all of them unchecked.
-            mylsrSdk.GetSetting(0, nSettingData, out nRate);
-            if (nRate == 0)
+            mylsrSdk.GetSetting(0, nFormatSetting, out nFormat);
+            if (nFormat == 0)
             {
                 this.GP_ConvertFormat_1.CheckedState = true;
                 this.GP_ConvertFormat_2.CheckedState = false;
@@ -211,14 +211,14 @@ namespace DraviTec
                 this.GP_ConvertFormat_4.CheckedState = false;
                 this.GP_ConvertFormat_5.CheckedState = false;
             }
-            else if (nRate == 1)
+            else if (nFormat == 1)
             {
                 this.GP_ConvertFormat_1.CheckedState = false;
                 this.GP_ConvertFormat_2.CheckedState = true;
                 this.GP_ConvertFormat_3.CheckedState = false;
                 this.GP_ConvertFormat_4.CheckedState = false;
                 this.GP_ConvertFormat_5.CheckedState = false;
-            }else if (nRate == 2)
+            }else if (nFormat == 2)
             {
                 this.GP_ConvertFormat_1.CheckedState = false;
                 this.GP_ConvertFormat_2.CheckedState = false;
@@ -226,7 +226,7 @@ namespace DraviTec
                 this.GP_ConvertFormat_4.CheckedState = false;
                 this.GP_ConvertFormat_5.CheckedState = false;
             }
-            else if (nRate == 3)
+            else if (nFormat == 3)
             {
                 this.GP_ConvertFormat_1.CheckedState = false;
                 this.GP_ConvertFormat_2.CheckedState = false;
@@ -234,7 +234,7 @@ namespace DraviTec
                 this.GP_ConvertFormat_4.CheckedState = true;
                 this.GP_ConvertFormat_5.CheckedState = false;
             }
-            else if (nRate == 4)
+            else if (nFormat == 4)
             {
                 this.GP_ConvertFormat_1.CheckedState = false;
                 this.GP_ConvertFormat_2.CheckedState = false;
@@ -351,9 +351,9 @@ namespace DraviTec
             try
             {
                 FileStream fs = new FileStream(filePath, FileMode.Create);
-                BinaryWriter bf = new BinaryWriter(fs);
-                bf.Write(System.Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.psword.Text), null, DataProtectionScope.CurrentUser)));
-                bf.Flush();
+                BinaryWriter writer = new BinaryWriter(fs);
+                writer.Write(System.Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.psword.Text), null, DataProtectionScope.CurrentUser)));
+                writer.Flush();
                 fs.Close();
             }
             catch (UnauthorizedAccessException)

@@ -12,19 +12,19 @@ namespace DraviTec
         {
 
             InitializeComponent ();
-            DispatcherTimer Mytimer = new DispatcherTimer ();
-            Mytimer.Interval = System.TimeSpan.FromMilliseconds ( 1000 );
-            Mytimer.Tick += TimerTick;
-            Mytimer.Start ();
+            DispatcherTimer timer = new DispatcherTimer ();
+            timer.Interval = System.TimeSpan.FromMilliseconds ( 1000 );
+            timer.Tick += TimerTick;
+            timer.Start ();
         }
 
         private void TimerTick ( Object sender , System.EventArgs e )
         {
             // The timer is held only by the dispatcher while running, so stopping and unhooking it
             // here ends the one-shot close.
-            DispatcherTimer Mytimer = ( DispatcherTimer ) sender;
-            Mytimer.Stop ();
-            Mytimer.Tick -= TimerTick;
+            DispatcherTimer timer = ( DispatcherTimer ) sender;
+            timer.Stop ();
+            timer.Tick -= TimerTick;
             Close ();
         }
 

@@ -12,7 +12,7 @@ namespace DraviTec
         /// The body is empty, so calling this changes nothing on the window, its buttons or the
         /// device.
         /// </summary>
-        void XyCallibration()
+        void XyCalibration()
         {
         }
     }

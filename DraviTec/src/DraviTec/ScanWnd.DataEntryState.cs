@@ -69,7 +69,7 @@ namespace DraviTec
 		}
 
 		/// <summary>
-		/// Picks the channel name sent to App.B along with the state, and does nothing while App.B
+		/// Picks the channel name sent to App.DataEntryChannel along with the state, and does nothing while App.DataEntryChannel
 		/// is null. While the study guide is open, the state goes to SG_Scan unchanged, Inactive
 		/// included. Otherwise it goes to WBROWSE or WPR depending on B_Status, or to Scan. On
 		/// those three channels Inactive is always turned into BetweenFields, so they never receive
@@ -77,42 +77,42 @@ namespace DraviTec
 		/// </summary>
 		private void LWSetState(InputEventChannelForever.DataEntryState state)
 		{
-			if (App.B != null)
+			if (App.DataEntryChannel != null)
 			{
 				if (STATIC_GUIDE.Is_Study_Guide_Opened == true)
 				{
-					App.B.SetState(state,"SG_Scan");
+					App.DataEntryChannel.SetState(state,"SG_Scan");
 				}
 				else if (UploadandOpenWeb.B_Status == UploadandOpenWeb.B_WEB_PR_STATUS.BROWSE)
 				{
 					if (state == InputEventChannelForever.DataEntryState.Inactive)
-						App.B.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WBROWSE");
+						App.DataEntryChannel.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WBROWSE");
 					else
-						App.B.SetState(state, "WBROWSE");
+						App.DataEntryChannel.SetState(state, "WBROWSE");
 				}
 				else if (UploadandOpenWeb.B_Status == UploadandOpenWeb.B_WEB_PR_STATUS.PR)
 				{
 					if (STATIC_GUIDE.Is_Study_Guide_Step_6_Complete == false)
 					{
 						if (state == InputEventChannelForever.DataEntryState.Inactive)
-							App.B.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WPR");
+							App.DataEntryChannel.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WPR");
 						else
-							App.B.SetState(state, "WPR");
+							App.DataEntryChannel.SetState(state, "WPR");
 					}
 					else
 					{
 						if (state == InputEventChannelForever.DataEntryState.Inactive)
-							App.B.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WPR");
+							App.DataEntryChannel.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WPR");
 						else
-							App.B.SetState(state, "WPR");
+							App.DataEntryChannel.SetState(state, "WPR");
 					}
 				}
 				else
 				{
 					if (state == InputEventChannelForever.DataEntryState.Inactive)
-						App.B.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "Scan");
+						App.DataEntryChannel.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "Scan");
 					else
-						App.B.SetState(state, "Scan");
+						App.DataEntryChannel.SetState(state, "Scan");
 				}
 			}
 		}
@@ -168,18 +168,18 @@ namespace DraviTec
 		/// </summary>
 		private void UXWSetState(InputEventChannelForever.DataEntryState state)
 		{
-			if (App.B != null)
+			if (App.DataEntryChannel != null)
 			{
 				if (STATIC_GUIDE.Is_Study_Guide_Opened == true)
 				{
-					App.B.SetState(state, "SG_Scan");
+					App.DataEntryChannel.SetState(state, "SG_Scan");
 				}
 				else if (UploadandOpenWeb.B_Status == UploadandOpenWeb.B_WEB_PR_STATUS.BROWSE)
 				{
 					if (state == InputEventChannelForever.DataEntryState.Inactive)
-						App.B.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WBROWSE");
+						App.DataEntryChannel.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WBROWSE");
 					else
-						App.B.SetState(state, "WBROWSE");
+						App.DataEntryChannel.SetState(state, "WBROWSE");
 				}
 				else if (UploadandOpenWeb.B_Status == UploadandOpenWeb.B_WEB_PR_STATUS.PR)
 				{
@@ -187,24 +187,24 @@ namespace DraviTec
 					{
 						
 						if (state == InputEventChannelForever.DataEntryState.Inactive)
-							App.B.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WPR");
+							App.DataEntryChannel.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WPR");
 						else
-							App.B.SetState(state, "WPR");
+							App.DataEntryChannel.SetState(state, "WPR");
 					}
 					else
 					{
 						if (state == InputEventChannelForever.DataEntryState.Inactive)
-							App.B.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WPR");
+							App.DataEntryChannel.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "WPR");
 						else
-							App.B.SetState(state, "WPR");
+							App.DataEntryChannel.SetState(state, "WPR");
 					}
 				}
 				else
 				{
 					if (state == InputEventChannelForever.DataEntryState.Inactive)
-						App.B.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "Scan");
+						App.DataEntryChannel.SetState(InputEventChannelForever.DataEntryState.BetweenFields, "Scan");
 					else
-						App.B.SetState(state, "Scan");
+						App.DataEntryChannel.SetState(state, "Scan");
 				}
 			}
 		}

@@ -105,7 +105,7 @@ namespace DraviTec
             FootHeight_Visible_R.DataContext = Foot_Visible_Right[2];
             FootAngle_Visible_R.DataContext = Foot_Visible_Right[3];
             FootGirth_Visible_R.DataContext = Foot_Visible_Right[4];
-            LoadLanguage2();
+            LoadAnalysisLanguage();
 
             // The SDK draws its 3D views into these windows and reports the scan state to the sink.
             Control3DViewLeft = new ControlHost(0);
@@ -180,7 +180,7 @@ namespace DraviTec
 
             // The task link of the controlling program is polled on this timer.
             timerTask.Interval = TimeSpan.FromMilliseconds(200);
-            timerTask.Tick += (s, args) => Window_Loaded_5(s, null);
+            timerTask.Tick += (s, args) => TimerTask_Tick(s, null);
             timerTask.Start();
         }
 

@@ -19,20 +19,20 @@ namespace DraviTec
 		/// <summary>
 		/// The second generation's left-view state: isScan enables the view steps of the left
 		/// scan and back buttons, isLeftgrid tells whether the landmark grid is shown, m_threedsel
-		/// is the view step (0-5) and os the row of each measurement grid selected for view.
+		/// is the view step (0-5) and selectedViews the row of each measurement grid selected for view.
 		/// </summary>
 		bool isScan;
 		bool isLeftgrid;
 		int m_threedsel;
-		Viewer3D.SelectViews os = new Viewer3D.SelectViews();
+		Viewer3D.SelectViews selectedViews = new Viewer3D.SelectViews();
 		/// <summary>
 		/// The five workflow tab names are rebuilt on every call. Only the tab whose name equals
-		/// tt.Name is enabled and opaque. The others are disabled and made fully transparent
-		/// instead of collapsed, so they keep their layout space. If tt is not one of the five, all
+		/// tabItem.Name is enabled and opaque. The others are disabled and made fully transparent
+		/// instead of collapsed, so they keep their layout space. If tabItem is not one of the five, all
 		/// of them are hidden. Each name must resolve through tabgroup.FindName to a TabItem, or
 		/// the cast or the property access fails.
 		/// </summary>
-		public void DO_WHICH_TAB(TabItem tt)
+		public void DO_WHICH_TAB(TabItem tabItem)
 		{
 			App.TransmitTab.Clear();
 
@@ -45,7 +45,7 @@ namespace DraviTec
 
 			for (int i = 0; i < App.TransmitTab.Count; i++)
 			{
-				if (App.TransmitTab[i] != tt.Name)
+				if (App.TransmitTab[i] != tabItem.Name)
 				{
 					((TabItem)tabgroup.FindName(App.TransmitTab[i])).IsEnabled = false;
 					((TabItem)tabgroup.FindName(App.TransmitTab[i])).Opacity = 0;
@@ -164,18 +164,18 @@ namespace DraviTec
 
 				FootGirth_Visible_L.IsChecked = false;
 
-				datagirth_L.Row[os.Girth_Select_View].Selected = false;
+				datagirth_L.Row[selectedViews.Girth_Select_View].Selected = false;
 				FootWidth_Visible_L.IsChecked = false;
 
-				datawidth_L.Row[os.Width_Select_View].Selected = false;
+				datawidth_L.Row[selectedViews.Width_Select_View].Selected = false;
 
 				FootHeight_Visible_L.IsChecked = false;
 
-				dataheight_L.Row[os.Height_Select_View].Selected = false;
+				dataheight_L.Row[selectedViews.Height_Select_View].Selected = false;
 
 				FootAngle_Visible_L.IsChecked = false;
 
-				dataangle_L.Row[os.Angle_Select_View].Selected = false;
+				dataangle_L.Row[selectedViews.Angle_Select_View].Selected = false;
 
 			}
 		}
@@ -252,18 +252,18 @@ namespace DraviTec
 
 				FootGirth_Visible_L.IsChecked = false;
 
-				datagirth_L.Row[os.Girth_Select_View].Selected = false;
+				datagirth_L.Row[selectedViews.Girth_Select_View].Selected = false;
 				FootWidth_Visible_L.IsChecked = false;
 
-				datawidth_L.Row[os.Width_Select_View].Selected = false;
+				datawidth_L.Row[selectedViews.Width_Select_View].Selected = false;
 
 				FootHeight_Visible_L.IsChecked = false;
 
-				dataheight_L.Row[os.Height_Select_View].Selected = false;
+				dataheight_L.Row[selectedViews.Height_Select_View].Selected = false;
 
 				FootAngle_Visible_L.IsChecked = false;
 
-				dataangle_L.Row[os.Angle_Select_View].Selected = false;
+				dataangle_L.Row[selectedViews.Angle_Select_View].Selected = false;
 			}
 		}
 	}

@@ -377,7 +377,7 @@ namespace DraviTec
         /// Relabels every measurement item from the language table. Each collection must already
         /// hold at least as many items as are indexed here, or the indexer will fail.
         /// </summary>
-        public void LoadLanguage2()
+        public void LoadAnalysisLanguage()
         {
             ScanTabName.Content = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanRefScan);
 
@@ -581,7 +581,7 @@ namespace DraviTec
         /// ShowDialog blocks the caller until the box is closed. Owner keeps the box in front of
         /// this window.
         /// </summary>
-        private void UI_DoEvents(string text)
+        private void ShowMessageBox(string text)
         {
             MyUIBox myUIBox = new MyUIBox();
             myUIBox.WarnText.Text = text;

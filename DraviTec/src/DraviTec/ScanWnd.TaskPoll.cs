@@ -171,7 +171,7 @@ namespace DraviTec
         /// device open cannot re-enter this method while an await is pending, and it is restarted
         /// on every path that does not close the window.
         /// </summary>
-        private async void Window_Loaded_5(object sender, RoutedEventArgs e)
+        private async void TimerTask_Tick(object sender, RoutedEventArgs e)
         {
             // E启动任务计算机
             timerTask.Stop();
@@ -351,9 +351,9 @@ namespace DraviTec
 
                             // The analysis choice is read before the first click, since that click
                             // moves the page and may change the UI state.
-                            int bAnalyze = 0;
+                            int nAnalyze = 0;
                             if (AnalyzeSelect.CheckedState == true)
-                                bAnalyze = 1;
+                                nAnalyze = 1;
                             // Scanning is driven by clicking the forward button in code; DoEvents
                             // lets WPF process the click before the wait begins.
                             BtnForward.RaiseEvent(new RoutedEventArgs(ButtonBase.ClickEvent));
@@ -362,7 +362,7 @@ namespace DraviTec
                             // Waits on a worker thread for the foot-shape process to finish,
                             // keeping the dispatcher free.
                             await Task.Run(()=>RunFootShapeProcessWait());
-                            if (bAnalyze == 1)
+                            if (nAnalyze == 1)
                             {
                                 // The 200 ms pause on the UI thread gives the scan step time to
                                 // close before the second forward click starts analysis.

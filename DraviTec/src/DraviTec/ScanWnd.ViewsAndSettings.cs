@@ -18,9 +18,9 @@ namespace DraviTec
         /// <summary>
         /// Reads the shared memory_ scan.
         /// </summary>
-        /// <param name="nAdressIndex">Index of the n adress.</param>
+        /// <param name="nAddressIndex">Index of the n address.</param>
         /// <returns>The result String.</returns>
-        public string ReadSharedMemory_Scan(int nAdressIndex)
+        public string ReadSharedMemory_Scan(int nAddressIndex)
         {
             // Blocks until the master process has created the mapped file and the read succeeds.
             // The loop leaves only through the break after a successful read, and any exception
@@ -54,12 +54,12 @@ namespace DraviTec
                         int nCount = 0;
                         // Each slot is 255 bytes wide, with a 4-byte length at offset 100 + 255 ×
                         // index. For index 2 the length is read at 610 and the text starts at 614.
-                        accessor.Read<int>(100 + (nAdressIndex * 255), out nCount);
+                        accessor.Read<int>(100 + (nAddressIndex * 255), out nCount);
 
                         byte[] buffer = new byte[nCount];
                         // The text starts right after the 4-byte int length, and nCount is its
                         // size in bytes, not characters.
-                        accessor.ReadArray(104 + (nAdressIndex * 255), buffer, 0, nCount);
+                        accessor.ReadArray(104 + (nAddressIndex * 255), buffer, 0, nCount);
 
                         // Encoding.Unicode is UTF-16 little-endian, so the master must write two
                         // bytes per character. A count of 0 yields an empty string.
@@ -396,8 +396,8 @@ namespace DraviTec
                 BtnRight.IsHitTestVisible = false;
                 // Only the width and left edge change; the height stays as it was. Restoring
                 // depends on _dbOldWndWidth and _dbOldWndLeft having been saved earlier.
-                double a = SystemParameters.WorkArea.Width;
-                Width = a;
+                double dbMaxWidth = SystemParameters.WorkArea.Width;
+                Width = dbMaxWidth;
                 Left = 1;
                 // The first argument is 0 for this button and 1 for the _A button and single-foot
                 // mode. The second is 0 on entering and 1 on leaving.
