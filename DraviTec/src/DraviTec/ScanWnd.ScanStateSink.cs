@@ -227,28 +227,8 @@ namespace DraviTec
                 // Scanning is enabled only for a side in state 0.
                 if (_nStateLeft <= 2 && _nStateRight <= 2)
                 {
-                    ControlButtonEnable allBtnEnable = hScanWnd.AllBtnEnable;
-                    int num;
-                    if (_nStateLeft != 0)
-                    {
-                        num = 0;
-                    }
-                    else
-                    {
-                        num = 1;
-                    }
-                    allBtnEnable.ScanLeftEnable_L = num != 0;
-                    ControlButtonEnable allBtnEnable2 = hScanWnd.AllBtnEnable;
-                    int num2;
-                    if (_nStateRight != 0)
-                    {
-                        num2 = 0;
-                    }
-                    else
-                    {
-                        num2 = 1;
-                    }
-                    allBtnEnable2.ScanRightEnable_R = num2 != 0;
+                    hScanWnd.AllBtnEnable.ScanLeftEnable_L = _nStateLeft == 0;
+                    hScanWnd.AllBtnEnable.ScanRightEnable_R = _nStateRight == 0;
                     // While either side is in state 1, the heel control is disabled and the
                     // settings and optional dialogs are closed.
                     if (_nStateLeft == 1 || _nStateRight == 1)
@@ -272,32 +252,12 @@ namespace DraviTec
                     }
                 }
                 // State 2 marks a side as having a 3D file.
-                hScanWnd.AllBtnEnable.Has3DFileC_L = ((_nStateLeft == 2) ? 1 : 0) != 0;
-                hScanWnd.AllBtnEnable.Has3DFileC_R = ((_nStateRight == 2) ? 1 : 0) != 0;
-                ControlButtonEnable allBtnEnable3 = hScanWnd.AllBtnEnable;
-                int num3;
-                if (_nStateLeft != 0)
-                {
-                    num3 = 0;
-                }
-                else
-                {
-                    num3 = 1;
-                }
-                allBtnEnable3.InPreview_L = num3 != 0;
-                ControlButtonEnable allBtnEnable4 = hScanWnd.AllBtnEnable;
-                int num4;
-                if (_nStateRight != 0)
-                {
-                    num4 = 0;
-                }
-                else
-                {
-                    num4 = 1;
-                }
-                allBtnEnable4.InPreview_R = num4 != 0;
-                hScanWnd.AllBtnEnable.Has3DFileC_PURE_L = ((_nStateLeft == 2) ? 1 : 0) != 0;
-                hScanWnd.AllBtnEnable.Has3DFileC_PURE_R = ((_nStateRight == 2) ? 1 : 0) != 0;
+                hScanWnd.AllBtnEnable.Has3DFileC_L = _nStateLeft == 2;
+                hScanWnd.AllBtnEnable.Has3DFileC_R = _nStateRight == 2;
+                hScanWnd.AllBtnEnable.InPreview_L = _nStateLeft == 0;
+                hScanWnd.AllBtnEnable.InPreview_R = _nStateRight == 0;
+                hScanWnd.AllBtnEnable.Has3DFileC_PURE_L = _nStateLeft == 2;
+                hScanWnd.AllBtnEnable.Has3DFileC_PURE_R = _nStateRight == 2;
                 // Leaving state 2 resets that side's arch height to 0 and "0". This also keeps
                 // StringArchHeightLeft/Right parseable when the gap is recomputed.
                 if (_nStateLeft != 2)
@@ -311,8 +271,8 @@ namespace DraviTec
                     hScanWnd.AllBtnEnable.StringArchHeightRight = "0";
                 }
                 // Only state 11 allows the foot to be moved.
-                hScanWnd.AllBtnEnable.CanMoveFoot_L = ((_nStateLeft == 11) ? 1 : 0) != 0;
-                hScanWnd.AllBtnEnable.CanMoveFoot_R = ((_nStateRight == 11) ? 1 : 0) != 0;
+                hScanWnd.AllBtnEnable.CanMoveFoot_L = _nStateLeft == 11;
+                hScanWnd.AllBtnEnable.CanMoveFoot_R = _nStateRight == 11;
             }
 
             /// <summary>
@@ -333,13 +293,13 @@ namespace DraviTec
                 _nCount = nCount;
                 // nCount counts characters, so nCount * 2 bytes are copied. The 2048-byte buffer
                 // holds at most 1024 characters.
-                fixed (byte* ptr = &sTextdata[0])
+                fixed (byte* pTarget = &sTextdata[0])
                 {
-                    fixed (byte* ptr2 = &pData)
+                    fixed (byte* pSource = &pData)
                     {
                         for (int i = 0; i < _nCount * 2; i++)
                         {
-                            ptr[i] = ptr2[i];
+                            pTarget[i] = pSource[i];
                         }
                     }
                 }
@@ -411,29 +371,29 @@ namespace DraviTec
                         // The value arrives as "<number> <unit>", and only the part before the
                         // first space is kept. With no space, IndexOf returns -1 and Substring
                         // throws.
-                        string key = text.Substring(0, text.IndexOf(' '));
+                        string strArchHeightMost = text.Substring(0, text.IndexOf(' '));
                         if (_nIndex == 0)
                         {
-                            ArchHeight_Collection[0].ItemLeft = key;
+                            ArchHeight_Collection[0].ItemLeft = strArchHeightMost;
                         }
                         else
                         {
-                            ArchHeight_Collection[0].ItemRight = key;
+                            ArchHeight_Collection[0].ItemRight = strArchHeightMost;
                         }
                     }
                     if (_nType == 203)
                     {
                         if (_nIndex == 0)
                         {
-                            string text2 = text.Substring(0, text.IndexOf(' '));
+                            string strArchHeight = text.Substring(0, text.IndexOf(' '));
                             // The displayed string and the scaled number come from the same text.
                             // The number feeds ArchHeightLeft/Right, and the string feeds the gap
                             // text.
-                            double num = double.Parse(text2, NumberStyles.Any, cultureInfo);
+                            double dbArchHeight = double.Parse(strArchHeight, NumberStyles.Any, cultureInfo);
                             if (text.Contains("mm"))
                             {
                                 // Millimetre values are scaled by 3, e.g. 20 mm gives 60.
-                                num *= 3.0;
+                                dbArchHeight *= 3.0;
                                 // The unit flag follows whichever side was reported last.
                                 // StringArchHeightLeft uses it to choose " mm" or " in" for the
                                 // gap.
@@ -443,30 +403,30 @@ namespace DraviTec
                             {
                                 // 76.2 is 25.4 × 3, so an inch value is converted to millimetres
                                 // and then scaled the same way, e.g. 1.5 in gives 114.3.
-                                num *= 76.19999999999999;
+                                dbArchHeight *= 25.4 * 3.0;
                                 hScanWnd._nMM = false;
                             }
-                            hScanWnd.AllBtnEnable.StringArchHeightLeft = text2;
-                            ArchHeight_Collection[1].ItemLeft = text2;
-                            hScanWnd.AllBtnEnable.ArchHeightLeft = num;
+                            hScanWnd.AllBtnEnable.StringArchHeightLeft = strArchHeight;
+                            ArchHeight_Collection[1].ItemLeft = strArchHeight;
+                            hScanWnd.AllBtnEnable.ArchHeightLeft = dbArchHeight;
                         }
                         else
                         {
-                            string text3 = text.Substring(0, text.IndexOf(' '));
-                            double num2 = double.Parse(text3, NumberStyles.Any, cultureInfo);
+                            string strArchHeight = text.Substring(0, text.IndexOf(' '));
+                            double dbArchHeight = double.Parse(strArchHeight, NumberStyles.Any, cultureInfo);
                             if (text.Contains("mm"))
                             {
-                                num2 *= 3.0;
+                                dbArchHeight *= 3.0;
                                 hScanWnd._nMM = true;
                             }
                             else
                             {
-                                num2 *= 76.19999999999999;
+                                dbArchHeight *= 25.4 * 3.0;
                                 hScanWnd._nMM = false;
                             }
-                            hScanWnd.AllBtnEnable.StringArchHeightRight = text3;
-                            ArchHeight_Collection[1].ItemRight = text3;
-                            hScanWnd.AllBtnEnable.ArchHeightRight = num2;
+                            hScanWnd.AllBtnEnable.StringArchHeightRight = strArchHeight;
+                            ArchHeight_Collection[1].ItemRight = strArchHeight;
+                            hScanWnd.AllBtnEnable.ArchHeightRight = dbArchHeight;
                         }
                     }
                     // Each paired type range maps onto consecutive rows, e.g. 205 goes to row 1.
@@ -490,19 +450,18 @@ namespace DraviTec
                     {
                         // int.Parse throws on non-integer text, and the exception leaves this
                         // callback.
-                        int num3 = int.Parse(text);
-                        hScanWnd.AllBtnEnable.DeviceNotHealthy = num3;
+                        hScanWnd.AllBtnEnable.DeviceNotHealthy = int.Parse(text);
                     }
                     if (_nType == 212)
                     {
-                        string key2 = text.Substring(0, text.IndexOf(' '));
+                        string strLatArchHeightMost = text.Substring(0, text.IndexOf(' '));
                         if (_nIndex == 0)
                         {
-                            ArchHeight_Collection[2].ItemLeft = key2;
+                            ArchHeight_Collection[2].ItemLeft = strLatArchHeightMost;
                         }
                         else
                         {
-                            ArchHeight_Collection[2].ItemRight = key2;
+                            ArchHeight_Collection[2].ItemRight = strLatArchHeightMost;
                         }
                     }
                     if (_nType >= 207 && _nType <= 208)
@@ -563,13 +522,13 @@ namespace DraviTec
                     }
                     if (_nType == 206)
                     {
-                        int num4 = int.Parse(text);
-                        int selectedIndex = num4;
+                        int nLandMarker = int.Parse(text);
+                        int selectedIndex = nLandMarker;
                         // Reported points 23 to 31 are reordered to their row in the landmark
                         // list: 25, 28, 29, 30 and 31 go to rows 23 to 27, and 23, 24, 26 and 27
                         // go to rows 28 to 31. Every other value is used as the row unchanged.
                         // int.Parse throws if the text is not an integer.
-                        switch (num4)
+                        switch (nLandMarker)
                         {
                             case 23: selectedIndex = 28; break;
                             case 24: selectedIndex = 29; break;
@@ -580,7 +539,7 @@ namespace DraviTec
                             case 29: selectedIndex = 25; break;
                             case 30: selectedIndex = 26; break;
                             case 31: selectedIndex = 27; break;
-                            default: selectedIndex = num4; break;
+                            default: selectedIndex = nLandMarker; break;
                         }
                         if (_nIndex == 0)
                         {
@@ -861,18 +820,18 @@ namespace DraviTec
                         this.OnPropertyChanged("StringArchHeightLeft");
                         // Both sides must hold numeric text. A null or non-numeric right value
                         // makes double.Parse throw.
-                        double num = double.Parse(this.StringArchHeightLeft, NumberStyles.Any, cultureInfo);
-                        double num2 = double.Parse(this.StringArchHeightRight, NumberStyles.Any, cultureInfo);
-                        double num3 = Math.Abs(num - num2);
+                        double nArchHeightLeft = double.Parse(this.StringArchHeightLeft, NumberStyles.Any, cultureInfo);
+                        double nArchHeightRight = double.Parse(this.StringArchHeightRight, NumberStyles.Any, cultureInfo);
+                        double nArchHeightGap = Math.Abs(nArchHeightLeft - nArchHeightRight);
                         // The gap is the absolute difference, e.g. 25 and 23 give "Gap: 2".
                         // ToString uses the current culture, so a comma may appear in the decimal.
-                        string text = "Gap: " + num3.ToString();
+                        string strArchHeightGap = "Gap: " + nArchHeightGap.ToString();
                         if (ScanWnd.hScanWnd._nMM)
                         {
-                            this.StringArchHeightGap = text + " mm";
+                            this.StringArchHeightGap = strArchHeightGap + " mm";
                             return;
                         }
-                        this.StringArchHeightGap = text + " in";
+                        this.StringArchHeightGap = strArchHeightGap + " in";
                     }
                 }
             }
