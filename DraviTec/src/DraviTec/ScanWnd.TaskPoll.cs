@@ -177,7 +177,7 @@ namespace DraviTec
             timerTask.Stop();
             taskMsg myTask = new taskMsg();
             myTask.taskID = 3;
-            myTask.taskStatus = 10;
+            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SCAN_REQUEST;
             myTask.leftFoot = 0;
             myTask.gender = 0;
             // The taskID/taskStatus pair set just above is the command being probed; the returned
@@ -186,7 +186,7 @@ namespace DraviTec
             int ret = ReadSharedMemory(myTask, out myTask.gender, out myTask.leftFoot);
             // The start-task command handles its own reply and returns early, so no other command
             // is checked in the same tick.
-            if (ret == 10)
+            if (ret == (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SCAN_REQUEST)
             {
                 VerifyPassword();
                 // Reset, enable, foot, back and scan setup run in this order before the device is
@@ -205,17 +205,18 @@ namespace DraviTec
                     await Task.Run(() => DoOpenDevice());
                     if (AllBtnEnable.Has3DFileC)
                     {
-                        // Reply codes: 13 when the flag checked here is set, 11 otherwise, 12 when
-                        // Code_1 was raised, or the DeviceNotHealthy value when nonzero; that last
-                        // check runs after Code_1, so a nonzero health code wins over 12.
-                        myTask.taskStatus = 13;
+                        // Reply codes: SCAN_FINISHED when the flag checked here is set, SCAN_FAILED
+                        // otherwise, SCAN_FRAME_DROP when Code_1 was raised, or the DeviceNotHealthy
+                        // value when nonzero; that last check runs after Code_1, so a nonzero health
+                        // code wins over SCAN_FRAME_DROP.
+                        myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SCAN_FINISHED;
                     }
                     else
                     {
-                        myTask.taskStatus = 11;
+                        myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SCAN_FAILED;
                         if (AllBtnEnable.Code_1)
                         {
-                            myTask.taskStatus = 12;
+                            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SCAN_FRAME_DROP;
                             // Flags are cleared once reported so a later open does not repeat a
                             // stale code.
                             AllBtnEnable.Code_1 = false;
@@ -235,14 +236,14 @@ namespace DraviTec
                         await Task.Run(() => DoOpenDevice(0));
                         if (AllBtnEnable.Has3DFileC_L)
                         {
-                            myTask.taskStatus = 13;
+                            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SCAN_FINISHED;
                         }
                         else
                         {
-                            myTask.taskStatus = 11;
+                            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SCAN_FAILED;
                             if (AllBtnEnable.Code_1)
                             {
-                                myTask.taskStatus = 12;
+                                myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SCAN_FRAME_DROP;
                                 AllBtnEnable.Code_1 = false;
                             }
                             if (AllBtnEnable.DeviceNotHealthy != 0)
@@ -257,14 +258,14 @@ namespace DraviTec
                         await Task.Run(() => DoOpenDevice(1));
                         if (AllBtnEnable.Has3DFileC_R)
                         {
-                            myTask.taskStatus = 13;
+                            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SCAN_FINISHED;
                         }
                         else
                         {
-                            myTask.taskStatus = 11;
+                            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SCAN_FAILED;
                             if (AllBtnEnable.Code_1)
                             {
-                                myTask.taskStatus = 12;
+                                myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SCAN_FRAME_DROP;
                                 AllBtnEnable.Code_1 = false;
                             }
                             if (AllBtnEnable.DeviceNotHealthy != 0)
@@ -287,11 +288,11 @@ namespace DraviTec
 
             //D获取设备信息
             myTask.taskID = 2;
-            myTask.taskStatus = 20;
+            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_MACHINE_REQUEST;
             myTask.leftFoot = 0;
             myTask.gender = 0;
             ret = ReadSharedMemory(myTask, out myTask.gender, out myTask.leftFoot);
-            if (ret == 20)
+            if (ret == (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_MACHINE_REQUEST)
             {
                 int nDeviceStatus;
                 int nHas3DFileC;
@@ -304,38 +305,38 @@ namespace DraviTec
                 WriteSharedMemory(myTask);
             }
             myTask.taskID = 6;
-            myTask.taskStatus = 21;
+            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SELECTFOOT_REQUEST;
             myTask.leftFoot = 0;
             myTask.gender = 0;
             ret = ReadSharedMemory(myTask, out myTask.gender, out myTask.leftFoot);
             // The select-foot command (SELECTFOOT_REQUEST) applies the start task's setup steps up
-            // to the back step, without scanning or opening the device, and answers 22 when they
-            // have run.
-            if (ret == 21)
+            // to the back step, without scanning or opening the device, and answers
+            // SELECTFOOT_RESPONSE when they have run.
+            if (ret == (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SELECTFOOT_REQUEST)
             {
                 DoResetTask();
                 DoEnableTask(myTask);
                 DoSetFootTask(myTask);
                 DoBackTask(myTask);
 
-                myTask.taskStatus = 22;
+                myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SELECTFOOT_RESPONSE;
                 myTask.taskID = 6;
                 WriteSharedMemory(myTask);
             }
 
             //B任务扫描
             myTask.taskID = 4;
-            myTask.taskStatus = 14;
+            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SAVE_REQUEST;
             myTask.leftFoot = 0;
             myTask.gender = 0;
             ret = ReadSharedMemory(myTask, out myTask.gender, out myTask.leftFoot);
-            if (ret == 14)
+            if (ret == (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SAVE_REQUEST)
             {
                 // The folder must exist and accept writes before scanning; otherwise the reply is
-                // 15 and no scan starts.
+                // SAVE_PATH_NOT_EXIST and no scan starts.
                 if (!Directory.Exists(SaveFolderTxt.Text) || !this.IsDirectoryWritable(SaveFolderTxt.Text))//判断保存路径是否可写
                 {
-                    myTask.taskStatus = 15; //扫描保存路径不可写
+                    myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SAVE_PATH_NOT_EXIST; //扫描保存路径不可写
                     myTask.taskID = 4;
                     WriteSharedMemory(myTask);
                 }
@@ -373,13 +374,13 @@ namespace DraviTec
                                 await Task.Run(() => Run_Analyze2DWait());
                             }
 
-                            // 17 is sent after the scan, and after the analysis when it was
-                            // selected; 16 when the forward button was disabled.
-                            myTask.taskStatus = 17; //扫描成功
+                            // SAVE_FINISHED is sent after the scan, and after the analysis when it
+                            // was selected; SAVE_NO_DATA when the forward button was disabled.
+                            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SAVE_FINISHED; //扫描成功
                         }
                         else
                         {
-                            myTask.taskStatus = 16; //未建立连接
+                            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SAVE_NO_DATA; //未建立连接
                         }
                         myTask.taskID = 4;
                         WriteSharedMemory(myTask);
@@ -389,13 +390,13 @@ namespace DraviTec
             }
 
             myTask.taskID = 5;
-            myTask.taskStatus = 18;
+            myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_EXIT_REQUEST;
             myTask.leftFoot = 0;
             myTask.gender = 0;
             ret = ReadSharedMemory(myTask, out myTask.gender, out myTask.leftFoot);
             // The close command is checked last, after any other command in this tick has been
             // answered.
-            if (ret == 18)
+            if (ret == (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_EXIT_REQUEST)
             {
                 myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_EXIT_RESPONSE;
                 WriteSharedMemory(myTask);

@@ -47,7 +47,7 @@ namespace DraviTec
 namespace DraviTec
 {
     /// <summary>
-    /// taskMsg.taskID of the enum dialect of the task link (ScanWnd.TaskProcessor). Declared in
+    /// taskMsg.taskID in the task link dialect of ScanWnd.TaskProcessor. Declared in
     /// DraviTec, so TaskStatus below wins over System.Threading.Tasks.TaskStatus in its users.
     /// </summary>
     public enum TaskIndex
@@ -61,8 +61,8 @@ namespace DraviTec
     };
 
     /// <summary>
-    /// taskMsg.taskStatus of the enum dialect. UNKNOWN is -1, so "no matching command" never
-    /// equals a status of either dialect (the numeric one uses 10, 14, 18, 20 and 21).
+    /// taskMsg.taskStatus in that dialect. UNKNOWN is -1, so "no matching command" never
+    /// equals a status of either dialect (the other is XPOD_TASK_STATUS, in ScanWnd.TimerTask_Tick).
     /// </summary>
     public enum TaskStatus
     {
