@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using EllaRia;
 using System.Windows.Input;
 using System.Collections.ObjectModel;
-using Intersoft.Client.UI.Data;
 using System.IO;
 using System.Threading;
 using System.Windows.Threading;
@@ -268,7 +267,7 @@ namespace DraviTec
                 fs = null;
             }
 
-            (this.FindName("gridviewResult") as UXGridView).ItemsSource = FinishedFile_Collection;
+            this.gridviewResult.ItemsSource = FinishedFile_Collection;
             // Set last so that the Checked events raised while restoring the format above do not
             // write setting 9 back to the SDK.
             _bInit = true;
@@ -301,7 +300,7 @@ namespace DraviTec
                     aFile.SetConvertImageByState((int)ConvertInfo.INFO_NEED_CONVERT);
                     ConvertFile_Collection.Add(aFile);
                 }
-                (this.FindName("gridview") as UXGridView).ItemsSource = ConvertFile_Collection;
+                this.gridview.ItemsSource = ConvertFile_Collection;
             }
             
         }

@@ -264,7 +264,7 @@ namespace DraviTec
             if (!_bInit) return;
             // Each click toggles the popup open or closed. The popup cannot open before
             // initialization.
-            OptionalDlg.IsOpen = (OptionalDlg.IsOpen == false ? true : false);
+            OptionalDlg.IsOpen = !OptionalDlg.IsOpen;
         }
 
         private void OptionalClosePopup_Click(object sender, RoutedEventArgs e)

@@ -209,7 +209,7 @@ namespace DraviTec
         private void BtnSetting_Click(object sender, RoutedEventArgs e)
         {
             if (!_bInit) return;
-            SettingDlg.IsOpen = (SettingDlg.IsOpen == false ? true : false);
+            SettingDlg.IsOpen = !SettingDlg.IsOpen;
         }
 
         private void ClosePopup_Click(object sender, RoutedEventArgs e)

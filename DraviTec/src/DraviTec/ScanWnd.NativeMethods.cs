@@ -49,10 +49,6 @@ namespace DraviTec
 
 
         #endregion
-
-        #region Window Load
-        private static ThreadStart ak;
-        #endregion
     }
         #endregion
 }

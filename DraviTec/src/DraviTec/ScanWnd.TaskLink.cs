@@ -12,7 +12,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
-using Intersoft.Client.UI.Data;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using ZXing;
@@ -532,8 +531,8 @@ namespace DraviTec
                 FootShapeExpSelect_Collection[idx].Info = MainWindow.LanguageConverter.Convert(136 + i);
                 idx++;
             }
-            (FindName("cbxFootShapeExp") as UXDataComboBox).ItemsSource = null;
-            (FindName("cbxFootShapeExp") as UXDataComboBox).ItemsSource = FootShapeExpSelect_Collection;
+            cbxFootShapeExp.ItemsSource = null;
+            cbxFootShapeExp.ItemsSource = FootShapeExpSelect_Collection;
 
             idx = 0;
             for (int i = 0; i < 5; i++)
@@ -541,8 +540,8 @@ namespace DraviTec
                 ShoeLastExpSelect_Collection[idx].Info = MainWindow.LanguageConverter.Convert(127 + i);
                 idx++;
             }
-            (FindName("cbxObjectExp") as UXDataComboBox).ItemsSource = null;
-            (FindName("cbxObjectExp") as UXDataComboBox).ItemsSource = ShoeLastExpSelect_Collection;
+            cbxObjectExp.ItemsSource = null;
+            cbxObjectExp.ItemsSource = ShoeLastExpSelect_Collection;
 
             idx = 0;
             for (int i = 0; i < 5; i++)
@@ -550,8 +549,8 @@ namespace DraviTec
                 FoamExpSelect_Collection[idx].Info = MainWindow.LanguageConverter.Convert(127 + i);
                 idx++;
             }
-            (FindName("cbxFoamExp") as UXDataComboBox).ItemsSource = null;
-            (FindName("cbxFoamExp") as UXDataComboBox).ItemsSource = FoamExpSelect_Collection;
+            cbxFoamExp.ItemsSource = null;
+            cbxFoamExp.ItemsSource = FoamExpSelect_Collection;
         }
 
         /// <summary>

@@ -558,7 +558,6 @@ namespace DraviTec
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
         internal static extern IntPtr SendMessage(IntPtr hwnd, int msg, IntPtr wParam,string lParam);
 
-        private static ThreadStart ai;
 
     }
 }
