@@ -142,8 +142,8 @@ namespace DraviTec
             BtnOptional.ToolTip = MainWindow.LanguageConverter.Convert(31);      // 後  
             BtnBack.ToolTip = MainWindow.LanguageConverter.Convert(36);                     //返回
 
-            BtnForward.ToolTip = MainWindow.LanguageConverter.Convert(122);                     //前進
-            NavigateName.Text = MainWindow.LanguageConverter.Convert(24);      // 掃描
+            BtnForward.ToolTip = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eSaveToFlow);                     //前進
+            NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanRefScan);      // 掃描
 
             //單腳
             BtnSanLeft.ToolTip = MainWindow.LanguageConverter.Convert(35);                 //新掃描

@@ -11,6 +11,7 @@ using System.Windows.Media.Animation;
 using System.IO;
 using System.Threading;
 using System.Runtime.Serialization.Formatters.Binary;
+using XPOD.Core;
 
 namespace DraviTec
 {
@@ -101,8 +102,7 @@ namespace DraviTec
         private void QR_Click(object sender, RoutedEventArgs e)
         {
             _QRSelectValue = (QRSelect.CheckedState == true) ? 1 : 0;
-            int nQRSelect = 15;
-            App.mylsrSdk.SetSetting(nQRSelect, _QRSelectValue);
+            App.mylsrSdk.SetSetting((int)TECHNICAL_SETTING.eQR_Select, _QRSelectValue);
 
             if (_QRSelectValue == 1)
             {

@@ -133,11 +133,11 @@ namespace DraviTec
             ReadSetting(53, Server_Type_1, Server_Type_2);
             ReadSetting(60, GP_Report_Length_1, GP_Report_Length_2);
             ReadSetting((int)TECHNICAL_SETTING.eScanMode, GP_BareFoot, GP_WhiteSock, GP_FootShape, GP_ShoeLast, GP_Foam);
-            ReadSetting(6, null, AnalyzeSelect);
+            ReadSetting((int)TECHNICAL_SETTING.eAnalyze_ON_OFF, null, AnalyzeSelect);
             ReadSetting(7, null, RxFormSelect);
             ReadSetting(14, null, RealColorSelect);
-            ReadSetting(15, null, QRSelect);
-            ReadSetting(16, null, ShoeSelect);
+            ReadSetting((int)TECHNICAL_SETTING.eQR_Select, null, QRSelect);
+            ReadSetting((int)TECHNICAL_SETTING.eShoSelect_ON_OFF, null, ShoeSelect);
             ReadSetting(29, null, GP_Picture);
             ReadSetting(47, null, UploadAfterSaving);
             ReadSetting(52, null, NoMarkingonPictures);
@@ -150,10 +150,10 @@ namespace DraviTec
                 ReadSetting(18 + i, null, options[i]);
             }
             _ScanMode = ReadSetting((int)TECHNICAL_SETTING.eScanMode);
-            _nANALYZE = ReadSetting(6);
+            _nANALYZE = ReadSetting((int)TECHNICAL_SETTING.eAnalyze_ON_OFF);
             _nRxForm = ReadSetting(7);
-            _QRSelectValue = ReadSetting(15);
-            _nSHOESELECT = ReadSetting(16);
+            _QRSelectValue = ReadSetting((int)TECHNICAL_SETTING.eQR_Select);
+            _nSHOESELECT = ReadSetting((int)TECHNICAL_SETTING.eShoSelect_ON_OFF);
             AllowSlider.Value = ReadSetting(3) / 100.0;
             AllowSlider_P.Value = ReadSetting(11) / 20.0;
             LaserExpAllowSlider.Value = ReadSetting(30);

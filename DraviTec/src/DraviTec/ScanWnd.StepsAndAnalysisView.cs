@@ -9,6 +9,7 @@ using System.Windows.Media.Imaging;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using DraviTec.Extended;
+using XPOD.Core;
 
 
 namespace DraviTec
@@ -38,19 +39,19 @@ namespace DraviTec
                 ShoeSelectLabel.Visibility = Visibility.Visible;
                 if (MyTab.SelectedIndex == 0)
                 {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(24) as string;
+                    NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanRefScan);
                 }
                 if (MyTab.SelectedIndex == 1)
                 {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(25) as string;
+                    NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanObjScan);
                 }
                 if (MyTab.SelectedIndex == 2)
                 {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(27) as string;
+                    NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanFootshapeScan);
                 }
                 if (MyTab.SelectedIndex == 3)
                 {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(64) as string;//"Prescription Form";
+                    NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eDOE_TabName);//"Prescription Form";
                 }
             }
             else
@@ -75,32 +76,32 @@ namespace DraviTec
             if (nType <= m_nSelectIndex)
             {
                 BtnForwardPath.Data = Application.Current.FindResource("save_v2") as GeometryGroup;
-                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert(122) as string;
+                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eSaveToFlow);
             }
             else
             {
                 BtnForwardPath.Data = Application.Current.FindResource("nextv2") as GeometryGroup;
-                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert(30) as string;
+                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eNextTab);
             }
 
             if (MyTab.SelectedIndex == 0)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(24) as string;
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanRefScan);
             }
             if (MyTab.SelectedIndex == 1)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(25) as string;
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanObjScan);
             }
             if (MyTab.SelectedIndex == 2)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(27) as string;
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanFootshapeScan);
             }
             if (MyTab.SelectedIndex == 3)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(64) as string;//"Prescription Form";
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eDOE_TabName);//"Prescription Form";
             }
 
-            App.mylsrSdk.SetSetting(16, _nSHOESELECT);
+            App.mylsrSdk.SetSetting((int)TECHNICAL_SETTING.eShoSelect_ON_OFF, _nSHOESELECT);
         }
 
         private void RxForm_Click(object sender, RoutedEventArgs e)
@@ -153,29 +154,29 @@ namespace DraviTec
             if (nType <= m_nSelectIndex)
             {
                 BtnForwardPath.Data = Application.Current.FindResource("save_v2") as GeometryGroup;
-                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert(122) as string;
+                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eSaveToFlow);
             }
             else
             {
                 BtnForwardPath.Data = Application.Current.FindResource("nextv2") as GeometryGroup;
-                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert(30) as string;
+                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eNextTab);
             }
 
             if (MyTab.SelectedIndex == 0)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(24) as string;
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanRefScan);
             }
             if (MyTab.SelectedIndex == 1)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(25) as string;
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanObjScan);
             }
             if (MyTab.SelectedIndex == 2)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(27) as string;
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanFootshapeScan);
             }
             if (MyTab.SelectedIndex == 3)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(64) as string;//"Prescription Form";
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eDOE_TabName);//"Prescription Form";
             }
 
             _Busy = false;

@@ -12,6 +12,7 @@ namespace DraviTec
     using System.Windows.Media.Imaging;
     using Intersoft.Client.Framework;
     using DraviTec.Extended;
+    using XPOD.Core;
 
     public partial class ScanWnd
     {
@@ -166,22 +167,22 @@ namespace DraviTec
                 AnalyzeLabel.Visibility = System.Windows.Visibility.Visible;
                 if (MyTab.SelectedIndex == 0)
                 {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(24);
+                    NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanRefScan);
 
                 }
                 else if (MyTab.SelectedIndex == 1)
                 {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(25);
+                    NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanObjScan);
 
                 }
                 else if (MyTab.SelectedIndex == 2)
                 {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(27);
+                    NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanFootshapeScan);
 
                 }
                 else if (MyTab.SelectedIndex == 3)
                 {
-                    NavigateName.Text = MainWindow.LanguageConverter.Convert(64);
+                    NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eDOE_TabName);
 
                 }
             }
@@ -216,37 +217,37 @@ namespace DraviTec
             if (iSelect <= m_nSelectIndex)
             {
                 BtnForwardPath.Data =  System.Windows.Application.Current.FindResource("save_v2") as GeometryGroup;
-                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert(122);
+                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eSaveToFlow);
             }
             else
             {
                 BtnForwardPath.Data =  System.Windows.Application.Current.FindResource("nextv2") as GeometryGroup;
-                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert(30);
+                BtnForward.ToolTip = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eNextTab);
             }
 
             // A tab index above 3 leaves the title text unchanged.
             if (MyTab.SelectedIndex == 0)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(24);
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanRefScan);
 
             }
             else if (MyTab.SelectedIndex == 1)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(25);
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanObjScan);
 
             }
             else if (MyTab.SelectedIndex == 2)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(27);
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eScanFootshapeScan);
 
             }
             else if (MyTab.SelectedIndex == 3)
             {
-                NavigateName.Text = MainWindow.LanguageConverter.Convert(64);
+                NavigateName.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eDOE_TabName);
 
             }
             // The SDK receives the new analysis flag only after the UI has been updated.
-            App.mylsrSdk.SetSetting(6, _nANALYZE);
+            App.mylsrSdk.SetSetting((int)TECHNICAL_SETTING.eAnalyze_ON_OFF, _nANALYZE);
         }
         //穿鞋空隙
         private void AllowSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
