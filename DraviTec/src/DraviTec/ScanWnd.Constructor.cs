@@ -36,7 +36,7 @@ namespace DraviTec
         /// Renders content as a QR code of the given size and turns the GDI bitmap into a WPF
         /// ImageSource that image controls can show.
         /// </summary>
-        ImageSource createQRCode(string content, int width, int height)
+        ImageSource CreateQRCode(string content, int width, int height)
         {
             EncodingOptions options;
             // UTF-8 lets non-ASCII text such as Chinese names be encoded. DisableECI keeps the
@@ -77,7 +77,7 @@ namespace DraviTec
         #region	 VARIABLE
 
         //重掃 備份資料
-        public bool _nMM = true;
+        public bool _bMM = true;
 
         public bool IsDuo { get; set; }
         ControlButtonEnable AllBtnEnable = new ControlButtonEnable();

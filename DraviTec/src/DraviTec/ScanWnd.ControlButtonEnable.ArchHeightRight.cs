@@ -35,7 +35,7 @@ namespace DraviTec
                         double nArchheightRight = double.Parse(StringArchHeightRight, System.Globalization.NumberStyles.Any, customCulture);
                         double nArchHeightGap = Math.Abs(nArchHeightLeft - nArchheightRight);
                         string strArchHeightGap = "Gap: " + nArchHeightGap.ToString();
-                        if (hScanWnd._nMM)
+                        if (hScanWnd._bMM)
                         {
                             StringArchHeightGap = strArchHeightGap + " mm";
                         }

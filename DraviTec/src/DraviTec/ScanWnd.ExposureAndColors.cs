@@ -134,8 +134,8 @@ namespace DraviTec
 
             int nValue = (int)FoamColorExpAllowSlider.Value;
 
-            int nFoamLaserIndex = 33;
-            App.mylsrSdk.SetSetting(nFoamLaserIndex, nValue);
+            int nFoamColorIndex = 33;
+            App.mylsrSdk.SetSetting(nFoamColorIndex, nValue);
         }
 
 
@@ -178,8 +178,8 @@ namespace DraviTec
 
             int nValue = (int)FootShapeColorExpAllowSlider.Value;
 
-            int nFootShapeLaserIndex = 35;
-            App.mylsrSdk.SetSetting(nFootShapeLaserIndex, nValue);
+            int nFootShapeColorIndex = 35;
+            App.mylsrSdk.SetSetting(nFootShapeColorIndex, nValue);
         }
 
         private void OpenWebAfterSaving_Click(object sender, RoutedEventArgs e)

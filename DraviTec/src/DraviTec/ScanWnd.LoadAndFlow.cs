@@ -341,7 +341,7 @@ namespace DraviTec
             _bFileSaved = true;
             if (_QRSelectValue == 1)
             {
-                QRiamge.Source = createQRCode("ftp://" + _siteInfo.ServerIP + "/", 200, 200);
+                QRiamge.Source = CreateQRCode("ftp://" + _siteInfo.ServerIP + "/", 200, 200);
                 QRDlg.IsOpen = true;
             }
         }

@@ -397,14 +397,14 @@ namespace DraviTec
                                 // The unit flag follows whichever side was reported last.
                                 // StringArchHeightLeft uses it to choose " mm" or " in" for the
                                 // gap.
-                                hScanWnd._nMM = true;
+                                hScanWnd._bMM = true;
                             }
                             else
                             {
                                 // 76.2 is 25.4 × 3, so an inch value is converted to millimetres
                                 // and then scaled the same way, e.g. 1.5 in gives 114.3.
                                 dbArchHeight *= 25.4 * 3.0;
-                                hScanWnd._nMM = false;
+                                hScanWnd._bMM = false;
                             }
                             hScanWnd.AllBtnEnable.StringArchHeightLeft = strArchHeight;
                             ArchHeight_Collection[1].ItemLeft = strArchHeight;
@@ -417,12 +417,12 @@ namespace DraviTec
                             if (text.Contains("mm"))
                             {
                                 dbArchHeight *= 3.0;
-                                hScanWnd._nMM = true;
+                                hScanWnd._bMM = true;
                             }
                             else
                             {
                                 dbArchHeight *= 25.4 * 3.0;
-                                hScanWnd._nMM = false;
+                                hScanWnd._bMM = false;
                             }
                             hScanWnd.AllBtnEnable.StringArchHeightRight = strArchHeight;
                             ArchHeight_Collection[1].ItemRight = strArchHeight;
@@ -826,7 +826,7 @@ namespace DraviTec
                         // The gap is the absolute difference, e.g. 25 and 23 give "Gap: 2".
                         // ToString uses the current culture, so a comma may appear in the decimal.
                         string strArchHeightGap = "Gap: " + nArchHeightGap.ToString();
-                        if (ScanWnd.hScanWnd._nMM)
+                        if (ScanWnd.hScanWnd._bMM)
                         {
                             this.StringArchHeightGap = strArchHeightGap + " mm";
                             return;
