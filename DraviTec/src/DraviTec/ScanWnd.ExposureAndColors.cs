@@ -160,11 +160,11 @@ namespace DraviTec
             int nFootShapeLaserIndex = 34;
             int nAllowValue = 0;
             App.mylsrSdk.GetSetting(0, nFootShapeLaserIndex, out nAllowValue);
-            FootShapeLaserExpAllowSlider.Value = (double)nAllowValue;
+            FootShapeLaserExpAllowSlider.Value = nAllowValue;
 
             int nFootShapeColorIndex = 35;
             App.mylsrSdk.GetSetting(0, nFootShapeColorIndex, out nAllowValue);
-            FootShapeColorExpAllowSlider.Value = (double)nAllowValue;
+            FootShapeColorExpAllowSlider.Value = nAllowValue;
 
             _Busy = false;
         }

@@ -533,17 +533,17 @@ namespace DraviTec {
             int iCommand = 40;
             App.mylsrSdk.SetSetting(iCommand, iValue);
 
-            int Value1 = 0;
+            int nAllowValue = 0;
             iCommand = 30;
             // Assigning a slider raises its ValueChanged handler, which checks only _bInit and not
             // _Busy. Each value read here is therefore sent back through SetSetting 30 or 31. If
             // the slider coerces it into its Minimum..Maximum range, the coerced value is what
             // gets sent.
-            App.mylsrSdk.GetSetting(0, iCommand, out Value1);
-            LaserExpAllowSlider.Value = (double)Value1;
+            App.mylsrSdk.GetSetting(0, iCommand, out nAllowValue);
+            LaserExpAllowSlider.Value = nAllowValue;
             iCommand = 31;
-            App.mylsrSdk.GetSetting(0, iCommand, out Value1);
-            ColorExpAllowSlider.Value = (double)Value1;
+            App.mylsrSdk.GetSetting(0, iCommand, out nAllowValue);
+            ColorExpAllowSlider.Value = nAllowValue;
             _Busy = false;
         }
 

@@ -22,13 +22,13 @@ namespace DraviTec
             _Busy = true;
 
             // The default colour is dark red (127, 20, 20).
-            byte _r = 127;
-            byte _g = 20;
-            byte _b = 20;
+            byte byR = 127;
+            byte byG = 20;
+            byte byB = 20;
 
-            PlantarRedSlider.Value   = (double)_r;
-            PlantarGreenSlider.Value = (double)_g;
-            PlantarBlueSlider.Value  = (double)_b;
+            PlantarRedSlider.Value   = byR;
+            PlantarGreenSlider.Value = byG;
+            PlantarBlueSlider.Value  = byB;
 
             _Busy = false;
 
