@@ -173,7 +173,7 @@ namespace DraviTec
         /// </summary>
         private async void TimerTask_Tick(object sender, RoutedEventArgs e)
         {
-            // E启动任务计算机
+            // 启动任务计算机
             timerTask.Stop();
             taskMsg myTask = new taskMsg();
             myTask.taskID = 3;
@@ -286,7 +286,7 @@ namespace DraviTec
                 return;
             }
 
-            //D获取设备信息
+            //获取设备信息
             myTask.taskID = 2;
             myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_MACHINE_REQUEST;
             myTask.leftFoot = 0;
@@ -324,7 +324,7 @@ namespace DraviTec
                 WriteSharedMemory(myTask);
             }
 
-            //B任务扫描
+            //任务扫描
             myTask.taskID = 4;
             myTask.taskStatus = (int)XPOD_TASK_STATUS.XPOD_TASK_STATUS_SAVE_REQUEST;
             myTask.leftFoot = 0;
@@ -342,7 +342,7 @@ namespace DraviTec
                 }
                 else
                 {
-                    //示例：C建立页面输入信息发送给设备
+                    //建立页面输入信息发送给设备
                     if (AllBtnEnable.HeelEnable)
                     {
 
