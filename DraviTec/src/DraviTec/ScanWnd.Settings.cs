@@ -164,7 +164,7 @@ namespace DraviTec
             if (ShoeDatabaseInfo_Collection[_nSelectedShoeIndex].ShoeSelected == true)
             {
                 ShoeDatabaseInfo_Collection[_nSelectedShoeIndex].LLabel = MainWindow.LanguageConverter.Convert(406);
-                ShoeDatabaseInfo_Collection[_nSelectedShoeIndex].RLabel = MainWindow.LanguageConverter.Convert(407); ;
+                ShoeDatabaseInfo_Collection[_nSelectedShoeIndex].RLabel = MainWindow.LanguageConverter.Convert(407);
 
                 ShoeDatabaseInfo_Collection[_nSelectedShoeIndex].LShoeSizeFitting = strShoeInfo[0, 0];
                 if (strShoeInfo[0, 0] != " ")

@@ -29,7 +29,7 @@ namespace DraviTec
 
             // The same furthest-step rule as in Analyze_Click decides between the save and next
             // icons.
-            int nType = 0; ;
+            int nType = 0;
             //shoe select
             if (ShoeSelect.CheckedState == true)
             {
