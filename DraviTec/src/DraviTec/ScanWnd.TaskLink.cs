@@ -172,9 +172,9 @@ namespace DraviTec
                 _ScanMode = (int)SCAN_MODE.eFOAM_MODE;
             }
 
-            // CheckedState is a nullable bool, and GetValueOrDefault already treats null as false,
-            // so each exposure group is enabled only for its own mode.
-            if (GP_Foam.CheckedState.GetValueOrDefault() && GP_Foam.CheckedState != null)
+            // CheckedState is a nullable bool, and == true treats null as false, so each exposure
+            // group is enabled only for its own mode.
+            if (GP_Foam.CheckedState == true)
             {
                 cbxFoamExp.IsEnabled = true;
                 GP_FOAM_LASER_EXP.IsEnabled = true;
@@ -191,7 +191,7 @@ namespace DraviTec
                 FoamColorExpAllowSlider.IsEnabled = false;
             }
 
-            if (GP_FootShape.CheckedState.GetValueOrDefault() && GP_FootShape.CheckedState != null)
+            if (GP_FootShape.CheckedState == true)
             {
                 cbxFootShapeExp.IsEnabled = true;
                 GP_FootShape_Laser_EXP.IsEnabled = true;
@@ -208,7 +208,7 @@ namespace DraviTec
                 FootShapeColorExpAllowSlider.IsEnabled = false;
             }
 
-            if (GP_ShoeLast.CheckedState.GetValueOrDefault() && GP_ShoeLast.CheckedState != null)
+            if (GP_ShoeLast.CheckedState == true)
             {
                 cbxObjectExp.IsEnabled = true;
                 GP_Laser_EXP.IsEnabled = true;
@@ -225,8 +225,8 @@ namespace DraviTec
                 ColorExpAllowSlider.IsEnabled = false;
             }
 
-            if (GP_Foam.CheckedState.GetValueOrDefault() && GP_Foam.CheckedState != null
-                || GP_ShoeLast.CheckedState.GetValueOrDefault() && GP_ShoeLast.CheckedState != null)
+            if (GP_Foam.CheckedState == true
+                || GP_ShoeLast.CheckedState == true)
             {
                 AnalyzeSelect.IsEnabled = false;
                 AnalyzeSelect.CheckedState = false;
@@ -282,7 +282,7 @@ namespace DraviTec
             // that mode.
             App.mylsrSdk.SetSetting((int)TECHNICAL_SETTING.eScanMode, _ScanMode);
 
-            if (AnalyzeSelect.CheckedState.GetValueOrDefault() && AnalyzeSelect.CheckedState != null)
+            if (AnalyzeSelect.CheckedState == true)
             {
                 _nANALYZE = 1;
                 AnalyzeLabel.Visibility = System.Windows.Visibility.Visible;
@@ -307,7 +307,7 @@ namespace DraviTec
                 ShoeSelectLabel.Visibility = System.Windows.Visibility.Hidden;
             }
 
-            if (ShoeSelect.CheckedState.GetValueOrDefault() && ShoeSelect.CheckedState != null)
+            if (ShoeSelect.CheckedState == true)
             {
                 _nSHOESELECT = 1;
                 ShoeSelectLabel.Visibility = System.Windows.Visibility.Visible;
@@ -332,15 +332,15 @@ namespace DraviTec
             // example, Analyze and ShoeSelect checked gives 2. If m_nSelectIndex is 2 or more, the
             // forward button becomes Save; otherwise it becomes Next.
             int nFirstStep = 0;
-            if (AnalyzeSelect.CheckedState.GetValueOrDefault() && AnalyzeSelect.CheckedState != null)
+            if (AnalyzeSelect.CheckedState == true)
             {
                 nFirstStep = 1;
             }
-            if (ShoeSelect.CheckedState.GetValueOrDefault() && ShoeSelect.CheckedState != null)
+            if (ShoeSelect.CheckedState == true)
             {
                 nFirstStep = 2;
             }
-            if (RxFormSelect.CheckedState.GetValueOrDefault() && RxFormSelect.CheckedState != null)
+            if (RxFormSelect.CheckedState == true)
             {
                 nFirstStep = 3;
             }
@@ -394,15 +394,15 @@ namespace DraviTec
             LAAHeader.Text = MainWindow.LanguageConverter.Convert((int)EDISPLAYITEM.eLAA);
 
             int nFirstStep = 0;
-            if (AnalyzeSelect.CheckedState.GetValueOrDefault() && AnalyzeSelect.CheckedState != null)
+            if (AnalyzeSelect.CheckedState == true)
             {
                 nFirstStep = 1;
             }
-            if (ShoeSelect.CheckedState.GetValueOrDefault() && ShoeSelect.CheckedState != null)
+            if (ShoeSelect.CheckedState == true)
             {
                 nFirstStep = 2;
             }
-            if (RxFormSelect.CheckedState.GetValueOrDefault() && RxFormSelect.CheckedState != null)
+            if (RxFormSelect.CheckedState == true)
             {
                 nFirstStep = 3;
             }

@@ -159,7 +159,7 @@ namespace DraviTec
             {
                 return;
             }
-            if (AnalyzeSelect.CheckedState == true && AnalyzeSelect.CheckedState.HasValue)
+            if (AnalyzeSelect.CheckedState == true)
             {
                 QRSelect.IsEnabled = true;
                 ShoeSelect.IsEnabled = true;
@@ -204,11 +204,11 @@ namespace DraviTec
             // none, 1 for analysis, 2 for shoe fitting, 3 for prescription. A null CheckedState
             // counts as unchecked.
             int iSelect = 0;
-            if (AnalyzeSelect.CheckedState == true && AnalyzeSelect.CheckedState.HasValue)
+            if (AnalyzeSelect.CheckedState == true)
                 iSelect = 1;
-            if (ShoeSelect.CheckedState == true && ShoeSelect.CheckedState.HasValue)
+            if (ShoeSelect.CheckedState == true)
                 iSelect = 2;
-            if (RxFormSelect.CheckedState == true && RxFormSelect.CheckedState.HasValue)
+            if (RxFormSelect.CheckedState == true)
                 iSelect = 3;
 
             // When no checked stage lies beyond m_nSelectIndex, the forward button saves;
@@ -384,7 +384,7 @@ namespace DraviTec
         /// <param name="e">The <see cref="RoutedEventArgs"/> instance containing the event data.</param>
         private void BtnFullScreen_Click(object sender, RoutedEventArgs e)
         {
-            if (BtnFullScreen.CheckedState == true && BtnFullScreen.CheckedState.HasValue)
+            if (BtnFullScreen.CheckedState == true)
             {
                 ((RowDefinitionExtended)LayoutRoot.RowDefinitions[0]).Visible = false;
                 // Hidden keeps the buttons' space in the layout, and BtnLeft and BtnRight only
@@ -508,7 +508,7 @@ namespace DraviTec
             _Busy = true;
             // Checking this measures the left foot alone. The right foot's controls are hidden,
             // and annotation is disabled while the mode is on.
-            if (BtnMeasureLeft.CheckedState == true && BtnMeasureLeft.CheckedState.HasValue)
+            if (BtnMeasureLeft.CheckedState == true)
             {
                 BtnAnnotate.IsEnabled = false;
                 // Has3DFileLR is forced off only while single-foot mode is on. It is restored from
